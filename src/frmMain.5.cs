@@ -145,6 +145,7 @@ namespace EIO12S
                                 default: lblLearningModeSel.Tag = languages.getPharase("unknownMode", "Unknown Mode") + ":" + data[0].ToString();
                                     break;
                             }
+                            toolTip1.SetToolTip(lblLearningModeSel, lblLearningModeSel.Tag.ToString());
 
                             if (data[2] == 0) lblLS.Text = languages.getPharase("missing", "MISSING");
                             else lblLS.Text = languages.getPharase("present", "PRESENT");

@@ -644,7 +644,9 @@ namespace EIO12S
 
                 string prog2 = fwSite + txtModel.Text.ToLower(CultureInfo.InvariantCulture) + ".bin";
                 string firmwareBinary = "";
-                if (getRemoteFile(prog2, ref firmwareBinary) == -1)
+                if (manualFirmware != null)
+                    firmwareBinary = manualFirmware;
+                else if (getRemoteFile(prog2, ref firmwareBinary) == -1)
                 {
                     MessageBox.Show(languages.getPharase("updateServerProblem", "Update server problem!"));
                     lblStatus.Text = languages.getPharase("idle", "IDLE");
