@@ -151,7 +151,7 @@ namespace EIO12S
             label20.Text = languages.getPharase("control", "Control") + "2";
             // The number is appended outside the lookup, so translations hold only the base word.
             // The same holds for the numbered labels and buttons below.
-            label18.Text = languages.getPharase("control", "Control1") + "1";
+            label18.Text = languages.getPharase("control", "Control") + "1";
             label11.Text = languages.getPharase("function", "Function");
             label9.Text = languages.getPharase("out", "Out");
             button1.Text = languages.getPharase("copy", "Copy");

@@ -1608,89 +1608,89 @@ namespace EIO12S
             // 
             // label22
             // 
-            this.label22.Location = new Point(225, 8);
+            this.label22.Location = new Point(220, 8);
             this.label22.Name = "label22";
-            this.label22.Size = new Size(120, 20);
+            this.label22.Size = new Size(135, 20);
             this.label22.TabIndex = 12;
             // 
             // cbUpSpeed
             // 
-            this.cbUpSpeed.Location = new Point(345, 5);
+            this.cbUpSpeed.Location = new Point(355, 5);
             this.cbUpSpeed.Name = "cbUpSpeed";
-            this.cbUpSpeed.Size = new Size(90, 21);
+            this.cbUpSpeed.Size = new Size(82, 21);
             this.cbUpSpeed.TabIndex = 13;
             this.cbUpSpeed.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbUpSpeed.SelectedIndexChanged += new EventHandler(this.cbDimConfig_SelectedIndexChanged);
             // 
             // label33
             // 
-            this.label33.Location = new Point(225, 38);
+            this.label33.Location = new Point(220, 38);
             this.label33.Name = "label33";
-            this.label33.Size = new Size(120, 20);
+            this.label33.Size = new Size(135, 20);
             this.label33.TabIndex = 14;
             // 
             // cbDownSpeed
             // 
-            this.cbDownSpeed.Location = new Point(345, 35);
+            this.cbDownSpeed.Location = new Point(355, 35);
             this.cbDownSpeed.Name = "cbDownSpeed";
-            this.cbDownSpeed.Size = new Size(90, 21);
+            this.cbDownSpeed.Size = new Size(82, 21);
             this.cbDownSpeed.TabIndex = 15;
             this.cbDownSpeed.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbDownSpeed.SelectedIndexChanged += new EventHandler(this.cbDimConfig_SelectedIndexChanged);
             // 
             // label40
             // 
-            this.label40.Location = new Point(225, 68);
+            this.label40.Location = new Point(220, 68);
             this.label40.Name = "label40";
-            this.label40.Size = new Size(120, 20);
+            this.label40.Size = new Size(135, 20);
             this.label40.TabIndex = 16;
             // 
             // cbRelSpeed
             // 
-            this.cbRelSpeed.Location = new Point(345, 65);
+            this.cbRelSpeed.Location = new Point(355, 65);
             this.cbRelSpeed.Name = "cbRelSpeed";
-            this.cbRelSpeed.Size = new Size(90, 21);
+            this.cbRelSpeed.Size = new Size(82, 21);
             this.cbRelSpeed.TabIndex = 17;
             this.cbRelSpeed.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbRelSpeed.SelectedIndexChanged += new EventHandler(this.cbDimConfig_SelectedIndexChanged);
             // 
             // label71
             // 
-            this.label71.Location = new Point(225, 98);
+            this.label71.Location = new Point(220, 98);
             this.label71.Name = "label71";
-            this.label71.Size = new Size(120, 20);
+            this.label71.Size = new Size(135, 20);
             this.label71.TabIndex = 18;
             // 
             // cbSpecialSeq
             // 
-            this.cbSpecialSeq.Location = new Point(345, 95);
+            this.cbSpecialSeq.Location = new Point(355, 95);
             this.cbSpecialSeq.Name = "cbSpecialSeq";
-            this.cbSpecialSeq.Size = new Size(90, 21);
+            this.cbSpecialSeq.Size = new Size(82, 21);
             this.cbSpecialSeq.TabIndex = 19;
             this.cbSpecialSeq.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbSpecialSeq.SelectedIndexChanged += new EventHandler(this.cbDimConfig_SelectedIndexChanged);
             // 
             // label72
             // 
-            this.label72.Location = new Point(225, 128);
+            this.label72.Location = new Point(220, 128);
             this.label72.Name = "label72";
-            this.label72.Size = new Size(120, 20);
+            this.label72.Size = new Size(135, 20);
             this.label72.TabIndex = 20;
             // 
             // cbDoublePress
             // 
-            this.cbDoublePress.Location = new Point(345, 125);
+            this.cbDoublePress.Location = new Point(355, 125);
             this.cbDoublePress.Name = "cbDoublePress";
-            this.cbDoublePress.Size = new Size(90, 21);
+            this.cbDoublePress.Size = new Size(82, 21);
             this.cbDoublePress.TabIndex = 21;
             this.cbDoublePress.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbDoublePress.SelectedIndexChanged += new EventHandler(this.cbDimConfig_SelectedIndexChanged);
             // 
             // label19
             // 
-            this.label19.Location = new Point(225, 158);
+            this.label19.Location = new Point(220, 158);
             this.label19.Name = "label19";
-            this.label19.Size = new Size(90, 20);
+            this.label19.Size = new Size(95, 20);
             this.label19.TabIndex = 22;
             // 
             // hoursCounter
@@ -1711,7 +1711,7 @@ namespace EIO12S
             // 
             // lblSavedtoProduct
             // 
-            this.lblSavedtoProduct.Location = new Point(225, 182);
+            this.lblSavedtoProduct.Location = new Point(220, 182);
             this.lblSavedtoProduct.Name = "lblSavedtoProduct";
             this.lblSavedtoProduct.Size = new Size(150, 16);
             this.lblSavedtoProduct.TabIndex = 25;
@@ -2785,8 +2785,6 @@ namespace EIO12S
             // 
             // frmMain
             // 
-            this.AutoScaleDimensions = new SizeF(6F, 13F);
-            this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(870, 640);
             this.Controls.Add(this.tabControl1);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;

@@ -67,7 +67,7 @@ sealed class Session : IDisposable
     /// <summary>Raises a control's event as the user does, e.g. Raise(button, "OnClick").</summary>
     public static void Raise(Control control, string on, EventArgs e)
     {
-        typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        control.GetType().GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
     }
 
     public void Click(string control)
