@@ -136,8 +136,9 @@ namespace EIO12S
 
         private void timer3_Tick(object sender, EventArgs e)
         {
-            // The inputs, outputs and virtual inputs are read while the Manual Panel shows.
-            if (tabControl1.SelectedTab != tMP)
+            // The inputs, outputs and virtual inputs are read while the Manual Panel shows. The
+            // polls wait while a reply is still unread, since sendTCP would discard it.
+            if (tabControl1.SelectedTab != tMP || TcpClient.Available > 0)
                 return;
             data[0] = (byte)CMD.GET_STATUS;
             sendTCP(ref data, 1, 48);
@@ -152,7 +153,7 @@ namespace EIO12S
 
         private void timerSensor_Tick(object sender, EventArgs e)
         {
-            if (tabControl1.SelectedTab != tMP)
+            if (tabControl1.SelectedTab != tMP || TcpClient.Available > 0)
                 return;
             data[0] = (byte)CMD.GET_SENSOR;
             sendTCP(ref data, 1, 8);
@@ -162,7 +163,7 @@ namespace EIO12S
         #region Internal Dimmer
         private void tmrDimmingMode_Tick(object sender, EventArgs e)
         {
-            if (tabControl1.SelectedTab != tOC || tcOutputConfig.SelectedTab != tD1)
+            if (tabControl1.SelectedTab != tOC || tcOutputConfig.SelectedTab != tD1 || TcpClient.Available > 0)
                 return;
             data[0] = (byte)CMD.GET_INTERNAL_DIMMER;
             sendTCP(ref data, 1, 4);
@@ -190,9 +191,10 @@ namespace EIO12S
         {
             // Re-reads the levels until the GET_DIMMER reply shows lastInDimVal and stops this timer.
             tmrCheckIntDimVal.Enabled = tabControl1.SelectedTab == tOC;
+            if (!tmrCheckIntDimVal.Enabled || TcpClient.Available > 0)
+                return;
             data[0] = (byte)CMD.GET_DIMMER;
-            if (tmrCheckIntDimVal.Enabled)
-                sendTCP(ref data, 1, 16);
+            sendTCP(ref data, 1, 16);
         }
 
         private void cbDimConfig_SelectedIndexChanged(object sender, EventArgs e)

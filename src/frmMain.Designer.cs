@@ -2752,7 +2752,7 @@ namespace EIO12S
             // timerSensor
             // 
             this.timerSensor.Enabled = true;
-            this.timerSensor.Interval = 2000;
+            this.timerSensor.Interval = 2300;
             this.timerSensor.Tick += new EventHandler(this.timerSensor_Tick);
             // 
             // tmrSendWrite

@@ -112,7 +112,7 @@ sealed class Session : IDisposable
     public void Dispose()
     {
         dismiss.Dispose();
-        Form.Close();
+        Form.Dispose();
         if (listening)
             Module.Stop();
     }
