@@ -59,7 +59,7 @@ namespace ModuleStandIn
         byte[] firstHalf = new byte[512];
         TcpListener listener;
         List<TcpClient> clients = new List<TcpClient>();
-        Thread tftp;
+        UdpClient bootLoader;
 
         public Module(string model, string version)
         {
@@ -109,6 +109,8 @@ namespace ModuleStandIn
             listener.Stop();
             lock (clients)
                 clients.ForEach(c => c.Close());
+            if (bootLoader != null)
+                bootLoader.Close();
         }
 
         /// <summary>
@@ -163,6 +165,7 @@ namespace ModuleStandIn
                     }
                 }
                 catch (IOException) { }
+                catch (SocketException) { }
                 catch (ObjectDisposedException) { }
             }
         }
@@ -228,11 +231,10 @@ namespace ModuleStandIn
                     newHostName = null; newIp = null; newMac = null;
                     return Reply(command);
                 case 0x5A: // TC_BLOADERSTART
-                    if (tftp == null || !tftp.IsAlive)
+                    if (bootLoader == null)
                     {
-                        UdpClient server = new UdpClient(new IPEndPoint(Address, TftpPort));
-                        tftp = new Thread(() => TakeImage(server)) { IsBackground = true };
-                        tftp.Start();
+                        bootLoader = new UdpClient(new IPEndPoint(Address, TftpPort));
+                        new Thread(TakeImage) { IsBackground = true }.Start();
                     }
                     return Reply(command);
                 case 0x64:
@@ -297,44 +299,56 @@ namespace ModuleStandIn
         /// <summary>
         /// The boot loader: one TFTP write (RFC 1350), answered from a port of its own.
         /// </summary>
-        void TakeImage(UdpClient server)
+        void TakeImage()
         {
-            using (server)
-            using (UdpClient transfer = new UdpClient(new IPEndPoint(Address, 0)))
+            try
             {
-                IPEndPoint client = new IPEndPoint(IPAddress.Any, 0);
-                byte[] request = server.Receive(ref client);
-                if (request[1] != 2)
-                    return;
-                Console.WriteLine("TFTP write of {0}", Encoding.ASCII.GetString(request, 2, Array.IndexOf(request, (byte)0, 2) - 2));
-                transfer.Client.ReceiveTimeout = 10000;
-                MemoryStream image = new MemoryStream();
-                ushort block = 0;
-                while (true)
+                using (UdpClient transfer = new UdpClient(new IPEndPoint(Address, 0)))
                 {
-                    transfer.Send(new byte[] { 0, 4, (byte)(block >> 8), (byte)block }, 4, client);
-                    byte[] packet = transfer.Receive(ref client);
-                    // A block sent again is acknowledged again.
-                    if (packet[1] != 3 || (ushort)(packet[2] << 8 | packet[3]) != (ushort)(block + 1))
-                        continue;
-                    block++;
-                    image.Write(packet, 4, packet.Length - 4);
-                    if (packet.Length - 4 < 512)
+                    IPEndPoint client = new IPEndPoint(IPAddress.Any, 0);
+                    byte[] request = bootLoader.Receive(ref client);
+                    if (request[1] != 2)
+                        return;
+                    Console.WriteLine("TFTP write of {0}", Encoding.ASCII.GetString(request, 2, Array.IndexOf(request, (byte)0, 2) - 2));
+                    transfer.Client.ReceiveTimeout = 10000;
+                    MemoryStream image = new MemoryStream();
+                    ushort block = 0;
+                    while (true)
                     {
-                        Console.WriteLine("writing {0} bytes to flash", image.Length);
-                        Thread.Sleep(FlashMilliseconds);
                         transfer.Send(new byte[] { 0, 4, (byte)(block >> 8), (byte)block }, 4, client);
-                        break;
+                        byte[] packet = transfer.Receive(ref client);
+                        // A block sent again is acknowledged again.
+                        if (packet[1] != 3 || (ushort)(packet[2] << 8 | packet[3]) != (ushort)(block + 1))
+                            continue;
+                        block++;
+                        image.Write(packet, 4, packet.Length - 4);
+                        if (packet.Length - 4 < 512)
+                        {
+                            Console.WriteLine("writing {0} bytes to flash", image.Length);
+                            Thread.Sleep(FlashMilliseconds);
+                            transfer.Send(new byte[] { 0, 4, (byte)(block >> 8), (byte)block }, 4, client);
+                            break;
+                        }
                     }
+                    lock (this)
+                    {
+                        Image = image.ToArray();
+                        string first = new StringReader(Encoding.ASCII.GetString(Image)).ReadLine() ?? "";
+                        if (first.StartsWith(Model + ".") && first.Split('.').Length == 3)
+                            Version = first.Substring(Model.Length + 1);
+                    }
+                    Console.WriteLine("running version {0}", Version);
                 }
-                lock (this)
-                {
-                    Image = image.ToArray();
-                    string first = new StringReader(Encoding.ASCII.GetString(Image)).ReadLine() ?? "";
-                    if (first.StartsWith(Model + ".") && first.Split('.').Length == 3)
-                        Version = first.Substring(Model.Length + 1);
-                }
-                Console.WriteLine("running version {0}", Version);
+            }
+            catch (SocketException e)
+            {
+                Console.WriteLine("TFTP: {0}", e.Message);
+            }
+            catch (ObjectDisposedException) { }
+            finally
+            {
+                bootLoader.Close();
+                bootLoader = null;
             }
         }
     }
