@@ -39,6 +39,9 @@ namespace EIO12S
             GET_INTERNAL_DIMMER = 0x86
         }
 
+        /// <summary>
+        /// The image that Update Firmware From File read; null for the update from the server.
+        /// </summary>
         string manualFirmware;
 
         /// <summary>

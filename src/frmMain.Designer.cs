@@ -502,21 +502,20 @@ namespace EIO12S
             this.lblIP.Location = new Point(20, 23);
             this.lblIP.Name = "lblIP";
             this.lblIP.Size = new Size(110, 20);
-            this.lblIP.TabIndex = 0;
             // 
             // txtIP
             // 
             this.txtIP.Location = new Point(135, 20);
             this.txtIP.Name = "txtIP";
             this.txtIP.Size = new Size(200, 20);
-            this.txtIP.TabIndex = 1;
+            this.txtIP.TabIndex = 0;
             // 
             // btnConnect
             // 
             this.btnConnect.Location = new Point(345, 17);
             this.btnConnect.Name = "btnConnect";
             this.btnConnect.Size = new Size(120, 26);
-            this.btnConnect.TabIndex = 2;
+            this.btnConnect.TabIndex = 1;
             this.btnConnect.Click += new EventHandler(this.btnConnect_Click);
             // 
             // pbOK
@@ -524,7 +523,6 @@ namespace EIO12S
             this.pbOK.Location = new Point(475, 18);
             this.pbOK.Name = "pbOK";
             this.pbOK.Size = new Size(24, 24);
-            this.pbOK.TabIndex = 3;
             this.pbOK.BackColor = Color.LimeGreen;
             this.pbOK.Visible = false;
             // 
@@ -533,7 +531,6 @@ namespace EIO12S
             this.pbKO.Location = new Point(475, 18);
             this.pbKO.Name = "pbKO";
             this.pbKO.Size = new Size(24, 24);
-            this.pbKO.TabIndex = 4;
             this.pbKO.BackColor = Color.Gray;
             // 
             // lblWarning
@@ -541,7 +538,6 @@ namespace EIO12S
             this.lblWarning.Location = new Point(20, 60);
             this.lblWarning.Name = "lblWarning";
             this.lblWarning.Size = new Size(700, 25);
-            this.lblWarning.TabIndex = 5;
             this.lblWarning.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold);
             // 
             // lblLanguage
@@ -549,14 +545,13 @@ namespace EIO12S
             this.lblLanguage.Location = new Point(20, 103);
             this.lblLanguage.Name = "lblLanguage";
             this.lblLanguage.Size = new Size(110, 20);
-            this.lblLanguage.TabIndex = 6;
             // 
             // cbLanguage
             // 
             this.cbLanguage.Location = new Point(135, 100);
             this.cbLanguage.Name = "cbLanguage";
             this.cbLanguage.Size = new Size(80, 21);
-            this.cbLanguage.TabIndex = 7;
+            this.cbLanguage.TabIndex = 2;
             this.cbLanguage.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbLanguage.SelectedIndexChanged += new EventHandler(this.cbLanguage_SelectedIndexChanged);
             // 
@@ -565,7 +560,6 @@ namespace EIO12S
             this.pbPelvevel.Location = new Point(20, 140);
             this.pbPelvevel.Name = "pbPelvevel";
             this.pbPelvevel.Size = new Size(200, 80);
-            this.pbPelvevel.TabIndex = 8;
             this.pbPelvevel.Visible = false;
             // 
             // tcOutputConfig
@@ -614,7 +608,6 @@ namespace EIO12S
             this.lblProcessing.Location = new Point(380, 571);
             this.lblProcessing.Name = "lblProcessing";
             this.lblProcessing.Size = new Size(150, 20);
-            this.lblProcessing.TabIndex = 3;
             this.lblProcessing.Visible = false;
             // 
             // lblLoading
@@ -622,7 +615,6 @@ namespace EIO12S
             this.lblLoading.Location = new Point(540, 571);
             this.lblLoading.Name = "lblLoading";
             this.lblLoading.Size = new Size(150, 20);
-            this.lblLoading.TabIndex = 4;
             this.lblLoading.Visible = false;
             // 
             // tGV
@@ -805,77 +797,67 @@ namespace EIO12S
             this.label9.Location = new Point(5, 40);
             this.label9.Name = "label9";
             this.label9.Size = new Size(25, 20);
-            this.label9.TabIndex = 0;
             // 
             // label11
             // 
             this.label11.Location = new Point(35, 40);
             this.label11.Name = "label11";
             this.label11.Size = new Size(120, 20);
-            this.label11.TabIndex = 1;
             // 
             // label18
             // 
             this.label18.Location = new Point(165, 40);
             this.label18.Name = "label18";
             this.label18.Size = new Size(55, 20);
-            this.label18.TabIndex = 2;
             // 
             // label20
             // 
             this.label20.Location = new Point(225, 40);
             this.label20.Name = "label20";
             this.label20.Size = new Size(55, 20);
-            this.label20.TabIndex = 3;
             // 
             // label21
             // 
             this.label21.Location = new Point(285, 40);
             this.label21.Name = "label21";
             this.label21.Size = new Size(55, 20);
-            this.label21.TabIndex = 4;
             // 
             // label34
             // 
             this.label34.Location = new Point(345, 40);
             this.label34.Name = "label34";
             this.label34.Size = new Size(55, 20);
-            this.label34.TabIndex = 5;
             // 
             // label41
             // 
             this.label41.Location = new Point(405, 40);
             this.label41.Name = "label41";
             this.label41.Size = new Size(55, 20);
-            this.label41.TabIndex = 6;
             // 
             // label47
             // 
             this.label47.Location = new Point(465, 40);
             this.label47.Name = "label47";
             this.label47.Size = new Size(55, 20);
-            this.label47.TabIndex = 7;
             // 
             // label69
             // 
             this.label69.Location = new Point(520, 40);
             this.label69.Name = "label69";
             this.label69.Size = new Size(55, 20);
-            this.label69.TabIndex = 8;
             // 
             // label70
             // 
             this.label70.Location = new Point(580, 40);
             this.label70.Name = "label70";
             this.label70.Size = new Size(225, 20);
-            this.label70.TabIndex = 9;
             // 
             // button1
             // 
             this.button1.Location = new Point(580, 5);
             this.button1.Name = "button1";
             this.button1.Size = new Size(70, 26);
-            this.button1.TabIndex = 10;
+            this.button1.TabIndex = 0;
             this.button1.Click += new EventHandler(this.button1_Click);
             // 
             // btnExport
@@ -883,7 +865,7 @@ namespace EIO12S
             this.btnExport.Location = new Point(655, 5);
             this.btnExport.Name = "btnExport";
             this.btnExport.Size = new Size(80, 26);
-            this.btnExport.TabIndex = 11;
+            this.btnExport.TabIndex = 1;
             this.btnExport.Click += new EventHandler(this.btnExport_Click);
             // 
             // btnImport
@@ -891,7 +873,7 @@ namespace EIO12S
             this.btnImport.Location = new Point(740, 5);
             this.btnImport.Name = "btnImport";
             this.btnImport.Size = new Size(80, 26);
-            this.btnImport.TabIndex = 12;
+            this.btnImport.TabIndex = 2;
             this.btnImport.Click += new EventHandler(this.btnImport_Click);
             // 
             // label36
@@ -899,35 +881,30 @@ namespace EIO12S
             this.label36.Location = new Point(20, 10);
             this.label36.Name = "label36";
             this.label36.Size = new Size(50, 20);
-            this.label36.TabIndex = 0;
             // 
             // label35
             // 
             this.label35.Location = new Point(80, 10);
             this.label35.Name = "label35";
             this.label35.Size = new Size(300, 20);
-            this.label35.TabIndex = 1;
             // 
             // label38
             // 
             this.label38.Location = new Point(420, 10);
             this.label38.Name = "label38";
             this.label38.Size = new Size(50, 20);
-            this.label38.TabIndex = 2;
             // 
             // label37
             // 
             this.label37.Location = new Point(480, 10);
             this.label37.Name = "label37";
             this.label37.Size = new Size(300, 20);
-            this.label37.TabIndex = 3;
             // 
             // CommentLabel1
             // 
             this.CommentLabel1.Location = new Point(20, 38);
             this.CommentLabel1.Name = "CommentLabel1";
             this.CommentLabel1.Size = new Size(50, 20);
-            this.CommentLabel1.TabIndex = 4;
             this.CommentLabel1.Text = "IN1";
             // 
             // Comment1
@@ -935,7 +912,7 @@ namespace EIO12S
             this.Comment1.Location = new Point(80, 35);
             this.Comment1.Name = "Comment1";
             this.Comment1.Size = new Size(300, 24);
-            this.Comment1.TabIndex = 5;
+            this.Comment1.TabIndex = 0;
             this.Comment1.Multiline = false;
             this.Comment1.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -944,7 +921,6 @@ namespace EIO12S
             this.OutputLabel1.Location = new Point(420, 38);
             this.OutputLabel1.Name = "OutputLabel1";
             this.OutputLabel1.Size = new Size(50, 20);
-            this.OutputLabel1.TabIndex = 6;
             this.OutputLabel1.Text = "OUT1";
             // 
             // OutputName1
@@ -952,7 +928,7 @@ namespace EIO12S
             this.OutputName1.Location = new Point(480, 35);
             this.OutputName1.Name = "OutputName1";
             this.OutputName1.Size = new Size(300, 24);
-            this.OutputName1.TabIndex = 7;
+            this.OutputName1.TabIndex = 1;
             this.OutputName1.Multiline = false;
             this.OutputName1.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -961,7 +937,6 @@ namespace EIO12S
             this.CommentLabel2.Location = new Point(20, 68);
             this.CommentLabel2.Name = "CommentLabel2";
             this.CommentLabel2.Size = new Size(50, 20);
-            this.CommentLabel2.TabIndex = 8;
             this.CommentLabel2.Text = "IN2";
             // 
             // Comment2
@@ -969,7 +944,7 @@ namespace EIO12S
             this.Comment2.Location = new Point(80, 65);
             this.Comment2.Name = "Comment2";
             this.Comment2.Size = new Size(300, 24);
-            this.Comment2.TabIndex = 9;
+            this.Comment2.TabIndex = 2;
             this.Comment2.Multiline = false;
             this.Comment2.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -978,7 +953,6 @@ namespace EIO12S
             this.OutputLabel2.Location = new Point(420, 68);
             this.OutputLabel2.Name = "OutputLabel2";
             this.OutputLabel2.Size = new Size(50, 20);
-            this.OutputLabel2.TabIndex = 10;
             this.OutputLabel2.Text = "OUT2";
             // 
             // OutputName2
@@ -986,7 +960,7 @@ namespace EIO12S
             this.OutputName2.Location = new Point(480, 65);
             this.OutputName2.Name = "OutputName2";
             this.OutputName2.Size = new Size(300, 24);
-            this.OutputName2.TabIndex = 11;
+            this.OutputName2.TabIndex = 3;
             this.OutputName2.Multiline = false;
             this.OutputName2.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -995,7 +969,6 @@ namespace EIO12S
             this.CommentLabel3.Location = new Point(20, 98);
             this.CommentLabel3.Name = "CommentLabel3";
             this.CommentLabel3.Size = new Size(50, 20);
-            this.CommentLabel3.TabIndex = 12;
             this.CommentLabel3.Text = "IN3";
             // 
             // Comment3
@@ -1003,7 +976,7 @@ namespace EIO12S
             this.Comment3.Location = new Point(80, 95);
             this.Comment3.Name = "Comment3";
             this.Comment3.Size = new Size(300, 24);
-            this.Comment3.TabIndex = 13;
+            this.Comment3.TabIndex = 4;
             this.Comment3.Multiline = false;
             this.Comment3.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1012,7 +985,6 @@ namespace EIO12S
             this.OutputLabel3.Location = new Point(420, 98);
             this.OutputLabel3.Name = "OutputLabel3";
             this.OutputLabel3.Size = new Size(50, 20);
-            this.OutputLabel3.TabIndex = 14;
             this.OutputLabel3.Text = "OUT3";
             // 
             // OutputName3
@@ -1020,7 +992,7 @@ namespace EIO12S
             this.OutputName3.Location = new Point(480, 95);
             this.OutputName3.Name = "OutputName3";
             this.OutputName3.Size = new Size(300, 24);
-            this.OutputName3.TabIndex = 15;
+            this.OutputName3.TabIndex = 5;
             this.OutputName3.Multiline = false;
             this.OutputName3.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1029,7 +1001,6 @@ namespace EIO12S
             this.CommentLabel4.Location = new Point(20, 128);
             this.CommentLabel4.Name = "CommentLabel4";
             this.CommentLabel4.Size = new Size(50, 20);
-            this.CommentLabel4.TabIndex = 16;
             this.CommentLabel4.Text = "IN4";
             // 
             // Comment4
@@ -1037,7 +1008,7 @@ namespace EIO12S
             this.Comment4.Location = new Point(80, 125);
             this.Comment4.Name = "Comment4";
             this.Comment4.Size = new Size(300, 24);
-            this.Comment4.TabIndex = 17;
+            this.Comment4.TabIndex = 6;
             this.Comment4.Multiline = false;
             this.Comment4.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1046,7 +1017,6 @@ namespace EIO12S
             this.OutputLabel4.Location = new Point(420, 128);
             this.OutputLabel4.Name = "OutputLabel4";
             this.OutputLabel4.Size = new Size(50, 20);
-            this.OutputLabel4.TabIndex = 18;
             this.OutputLabel4.Text = "OUT4";
             // 
             // OutputName4
@@ -1054,7 +1024,7 @@ namespace EIO12S
             this.OutputName4.Location = new Point(480, 125);
             this.OutputName4.Name = "OutputName4";
             this.OutputName4.Size = new Size(300, 24);
-            this.OutputName4.TabIndex = 19;
+            this.OutputName4.TabIndex = 7;
             this.OutputName4.Multiline = false;
             this.OutputName4.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1063,7 +1033,6 @@ namespace EIO12S
             this.CommentLabel5.Location = new Point(20, 158);
             this.CommentLabel5.Name = "CommentLabel5";
             this.CommentLabel5.Size = new Size(50, 20);
-            this.CommentLabel5.TabIndex = 20;
             this.CommentLabel5.Text = "IN5";
             // 
             // Comment5
@@ -1071,7 +1040,7 @@ namespace EIO12S
             this.Comment5.Location = new Point(80, 155);
             this.Comment5.Name = "Comment5";
             this.Comment5.Size = new Size(300, 24);
-            this.Comment5.TabIndex = 21;
+            this.Comment5.TabIndex = 8;
             this.Comment5.Multiline = false;
             this.Comment5.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1080,7 +1049,6 @@ namespace EIO12S
             this.OutputLabel5.Location = new Point(420, 158);
             this.OutputLabel5.Name = "OutputLabel5";
             this.OutputLabel5.Size = new Size(50, 20);
-            this.OutputLabel5.TabIndex = 22;
             this.OutputLabel5.Text = "OUT5";
             // 
             // OutputName5
@@ -1088,7 +1056,7 @@ namespace EIO12S
             this.OutputName5.Location = new Point(480, 155);
             this.OutputName5.Name = "OutputName5";
             this.OutputName5.Size = new Size(300, 24);
-            this.OutputName5.TabIndex = 23;
+            this.OutputName5.TabIndex = 9;
             this.OutputName5.Multiline = false;
             this.OutputName5.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1097,7 +1065,6 @@ namespace EIO12S
             this.CommentLabel6.Location = new Point(20, 188);
             this.CommentLabel6.Name = "CommentLabel6";
             this.CommentLabel6.Size = new Size(50, 20);
-            this.CommentLabel6.TabIndex = 24;
             this.CommentLabel6.Text = "IN6";
             // 
             // Comment6
@@ -1105,7 +1072,7 @@ namespace EIO12S
             this.Comment6.Location = new Point(80, 185);
             this.Comment6.Name = "Comment6";
             this.Comment6.Size = new Size(300, 24);
-            this.Comment6.TabIndex = 25;
+            this.Comment6.TabIndex = 10;
             this.Comment6.Multiline = false;
             this.Comment6.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1114,7 +1081,6 @@ namespace EIO12S
             this.OutputLabel6.Location = new Point(420, 188);
             this.OutputLabel6.Name = "OutputLabel6";
             this.OutputLabel6.Size = new Size(50, 20);
-            this.OutputLabel6.TabIndex = 26;
             this.OutputLabel6.Text = "OUT6";
             // 
             // OutputName6
@@ -1122,7 +1088,7 @@ namespace EIO12S
             this.OutputName6.Location = new Point(480, 185);
             this.OutputName6.Name = "OutputName6";
             this.OutputName6.Size = new Size(300, 24);
-            this.OutputName6.TabIndex = 27;
+            this.OutputName6.TabIndex = 11;
             this.OutputName6.Multiline = false;
             this.OutputName6.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1131,7 +1097,6 @@ namespace EIO12S
             this.CommentLabel7.Location = new Point(20, 218);
             this.CommentLabel7.Name = "CommentLabel7";
             this.CommentLabel7.Size = new Size(50, 20);
-            this.CommentLabel7.TabIndex = 28;
             this.CommentLabel7.Text = "IN7";
             // 
             // Comment7
@@ -1139,7 +1104,7 @@ namespace EIO12S
             this.Comment7.Location = new Point(80, 215);
             this.Comment7.Name = "Comment7";
             this.Comment7.Size = new Size(300, 24);
-            this.Comment7.TabIndex = 29;
+            this.Comment7.TabIndex = 12;
             this.Comment7.Multiline = false;
             this.Comment7.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1148,7 +1113,6 @@ namespace EIO12S
             this.OutputLabel7.Location = new Point(420, 218);
             this.OutputLabel7.Name = "OutputLabel7";
             this.OutputLabel7.Size = new Size(50, 20);
-            this.OutputLabel7.TabIndex = 30;
             this.OutputLabel7.Text = "OUT7";
             // 
             // OutputName7
@@ -1156,7 +1120,7 @@ namespace EIO12S
             this.OutputName7.Location = new Point(480, 215);
             this.OutputName7.Name = "OutputName7";
             this.OutputName7.Size = new Size(300, 24);
-            this.OutputName7.TabIndex = 31;
+            this.OutputName7.TabIndex = 13;
             this.OutputName7.Multiline = false;
             this.OutputName7.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1165,7 +1129,6 @@ namespace EIO12S
             this.CommentLabel8.Location = new Point(20, 248);
             this.CommentLabel8.Name = "CommentLabel8";
             this.CommentLabel8.Size = new Size(50, 20);
-            this.CommentLabel8.TabIndex = 32;
             this.CommentLabel8.Text = "IN8";
             // 
             // Comment8
@@ -1173,7 +1136,7 @@ namespace EIO12S
             this.Comment8.Location = new Point(80, 245);
             this.Comment8.Name = "Comment8";
             this.Comment8.Size = new Size(300, 24);
-            this.Comment8.TabIndex = 33;
+            this.Comment8.TabIndex = 14;
             this.Comment8.Multiline = false;
             this.Comment8.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1182,7 +1145,6 @@ namespace EIO12S
             this.OutputLabel8.Location = new Point(420, 248);
             this.OutputLabel8.Name = "OutputLabel8";
             this.OutputLabel8.Size = new Size(50, 20);
-            this.OutputLabel8.TabIndex = 34;
             this.OutputLabel8.Text = "OUT8";
             // 
             // OutputName8
@@ -1190,7 +1152,7 @@ namespace EIO12S
             this.OutputName8.Location = new Point(480, 245);
             this.OutputName8.Name = "OutputName8";
             this.OutputName8.Size = new Size(300, 24);
-            this.OutputName8.TabIndex = 35;
+            this.OutputName8.TabIndex = 15;
             this.OutputName8.Multiline = false;
             this.OutputName8.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1199,7 +1161,6 @@ namespace EIO12S
             this.CommentLabel9.Location = new Point(20, 278);
             this.CommentLabel9.Name = "CommentLabel9";
             this.CommentLabel9.Size = new Size(50, 20);
-            this.CommentLabel9.TabIndex = 36;
             this.CommentLabel9.Text = "IN9";
             // 
             // Comment9
@@ -1207,7 +1168,7 @@ namespace EIO12S
             this.Comment9.Location = new Point(80, 275);
             this.Comment9.Name = "Comment9";
             this.Comment9.Size = new Size(300, 24);
-            this.Comment9.TabIndex = 37;
+            this.Comment9.TabIndex = 16;
             this.Comment9.Multiline = false;
             this.Comment9.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1216,7 +1177,6 @@ namespace EIO12S
             this.OutputLabel9.Location = new Point(420, 278);
             this.OutputLabel9.Name = "OutputLabel9";
             this.OutputLabel9.Size = new Size(50, 20);
-            this.OutputLabel9.TabIndex = 38;
             this.OutputLabel9.Text = "OUT9";
             // 
             // OutputName9
@@ -1224,7 +1184,7 @@ namespace EIO12S
             this.OutputName9.Location = new Point(480, 275);
             this.OutputName9.Name = "OutputName9";
             this.OutputName9.Size = new Size(300, 24);
-            this.OutputName9.TabIndex = 39;
+            this.OutputName9.TabIndex = 17;
             this.OutputName9.Multiline = false;
             this.OutputName9.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1233,7 +1193,6 @@ namespace EIO12S
             this.CommentLabel10.Location = new Point(20, 308);
             this.CommentLabel10.Name = "CommentLabel10";
             this.CommentLabel10.Size = new Size(50, 20);
-            this.CommentLabel10.TabIndex = 40;
             this.CommentLabel10.Text = "IN10";
             // 
             // Comment10
@@ -1241,7 +1200,7 @@ namespace EIO12S
             this.Comment10.Location = new Point(80, 305);
             this.Comment10.Name = "Comment10";
             this.Comment10.Size = new Size(300, 24);
-            this.Comment10.TabIndex = 41;
+            this.Comment10.TabIndex = 18;
             this.Comment10.Multiline = false;
             this.Comment10.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1250,7 +1209,6 @@ namespace EIO12S
             this.OutputLabel10.Location = new Point(420, 308);
             this.OutputLabel10.Name = "OutputLabel10";
             this.OutputLabel10.Size = new Size(50, 20);
-            this.OutputLabel10.TabIndex = 42;
             this.OutputLabel10.Text = "OUT10";
             // 
             // OutputName10
@@ -1258,7 +1216,7 @@ namespace EIO12S
             this.OutputName10.Location = new Point(480, 305);
             this.OutputName10.Name = "OutputName10";
             this.OutputName10.Size = new Size(300, 24);
-            this.OutputName10.TabIndex = 43;
+            this.OutputName10.TabIndex = 19;
             this.OutputName10.Multiline = false;
             this.OutputName10.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1267,7 +1225,6 @@ namespace EIO12S
             this.CommentLabel11.Location = new Point(20, 338);
             this.CommentLabel11.Name = "CommentLabel11";
             this.CommentLabel11.Size = new Size(50, 20);
-            this.CommentLabel11.TabIndex = 44;
             this.CommentLabel11.Text = "IN11";
             // 
             // Comment11
@@ -1275,7 +1232,7 @@ namespace EIO12S
             this.Comment11.Location = new Point(80, 335);
             this.Comment11.Name = "Comment11";
             this.Comment11.Size = new Size(300, 24);
-            this.Comment11.TabIndex = 45;
+            this.Comment11.TabIndex = 20;
             this.Comment11.Multiline = false;
             this.Comment11.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1284,7 +1241,6 @@ namespace EIO12S
             this.OutputLabel11.Location = new Point(420, 338);
             this.OutputLabel11.Name = "OutputLabel11";
             this.OutputLabel11.Size = new Size(50, 20);
-            this.OutputLabel11.TabIndex = 46;
             this.OutputLabel11.Text = "OUT11";
             // 
             // OutputName11
@@ -1292,7 +1248,7 @@ namespace EIO12S
             this.OutputName11.Location = new Point(480, 335);
             this.OutputName11.Name = "OutputName11";
             this.OutputName11.Size = new Size(300, 24);
-            this.OutputName11.TabIndex = 47;
+            this.OutputName11.TabIndex = 21;
             this.OutputName11.Multiline = false;
             this.OutputName11.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1301,7 +1257,6 @@ namespace EIO12S
             this.CommentLabel12.Location = new Point(20, 368);
             this.CommentLabel12.Name = "CommentLabel12";
             this.CommentLabel12.Size = new Size(50, 20);
-            this.CommentLabel12.TabIndex = 48;
             this.CommentLabel12.Text = "IN12";
             // 
             // Comment12
@@ -1309,7 +1264,7 @@ namespace EIO12S
             this.Comment12.Location = new Point(80, 365);
             this.Comment12.Name = "Comment12";
             this.Comment12.Size = new Size(300, 24);
-            this.Comment12.TabIndex = 49;
+            this.Comment12.TabIndex = 22;
             this.Comment12.Multiline = false;
             this.Comment12.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1318,7 +1273,6 @@ namespace EIO12S
             this.OutputLabel12.Location = new Point(420, 368);
             this.OutputLabel12.Name = "OutputLabel12";
             this.OutputLabel12.Size = new Size(50, 20);
-            this.OutputLabel12.TabIndex = 50;
             this.OutputLabel12.Text = "OUT12";
             // 
             // OutputName12
@@ -1326,7 +1280,7 @@ namespace EIO12S
             this.OutputName12.Location = new Point(480, 365);
             this.OutputName12.Name = "OutputName12";
             this.OutputName12.Size = new Size(300, 24);
-            this.OutputName12.TabIndex = 51;
+            this.OutputName12.TabIndex = 23;
             this.OutputName12.Multiline = false;
             this.OutputName12.TextChanged += new EventHandler(this.Comment_TextChanged);
             // 
@@ -1335,7 +1289,7 @@ namespace EIO12S
             this.btnCommentGet.Location = new Point(80, 405);
             this.btnCommentGet.Name = "btnCommentGet";
             this.btnCommentGet.Size = new Size(90, 28);
-            this.btnCommentGet.TabIndex = 52;
+            this.btnCommentGet.TabIndex = 24;
             this.btnCommentGet.Click += new EventHandler(this.btnCommentGet_Click);
             // 
             // btnCommentSet
@@ -1343,7 +1297,7 @@ namespace EIO12S
             this.btnCommentSet.Location = new Point(180, 405);
             this.btnCommentSet.Name = "btnCommentSet";
             this.btnCommentSet.Size = new Size(90, 28);
-            this.btnCommentSet.TabIndex = 53;
+            this.btnCommentSet.TabIndex = 25;
             this.btnCommentSet.Click += new EventHandler(this.btnCommentSet_Click);
             // 
             // lbltF
@@ -1351,7 +1305,6 @@ namespace EIO12S
             this.lbltF.Location = new Point(18, 0);
             this.lbltF.Name = "lbltF";
             this.lbltF.Size = new Size(200, 20);
-            this.lbltF.TabIndex = 0;
             this.lbltF.Visible = false;
             // 
             // label1
@@ -1359,7 +1312,6 @@ namespace EIO12S
             this.label1.Location = new Point(18, 0);
             this.label1.Name = "label1";
             this.label1.Size = new Size(200, 20);
-            this.label1.TabIndex = 1;
             this.label1.Visible = false;
             // 
             // label2
@@ -1367,7 +1319,6 @@ namespace EIO12S
             this.label2.Location = new Point(18, 0);
             this.label2.Name = "label2";
             this.label2.Size = new Size(200, 20);
-            this.label2.TabIndex = 2;
             this.label2.Visible = false;
             // 
             // label3
@@ -1375,7 +1326,6 @@ namespace EIO12S
             this.label3.Location = new Point(18, 0);
             this.label3.Name = "label3";
             this.label3.Size = new Size(200, 20);
-            this.label3.TabIndex = 3;
             this.label3.Visible = false;
             // 
             // label4
@@ -1383,7 +1333,6 @@ namespace EIO12S
             this.label4.Location = new Point(18, 0);
             this.label4.Name = "label4";
             this.label4.Size = new Size(200, 20);
-            this.label4.TabIndex = 4;
             this.label4.Visible = false;
             // 
             // lbltRM
@@ -1391,7 +1340,6 @@ namespace EIO12S
             this.lbltRM.Location = new Point(18, 0);
             this.lbltRM.Name = "lbltRM";
             this.lbltRM.Size = new Size(200, 20);
-            this.lbltRM.TabIndex = 5;
             this.lbltRM.Visible = false;
             // 
             // label5
@@ -1399,7 +1347,6 @@ namespace EIO12S
             this.label5.Location = new Point(18, 0);
             this.label5.Name = "label5";
             this.label5.Size = new Size(200, 20);
-            this.label5.TabIndex = 6;
             this.label5.Visible = false;
             // 
             // label6
@@ -1407,7 +1354,6 @@ namespace EIO12S
             this.label6.Location = new Point(18, 0);
             this.label6.Name = "label6";
             this.label6.Size = new Size(200, 20);
-            this.label6.TabIndex = 7;
             this.label6.Visible = false;
             // 
             // label7
@@ -1415,7 +1361,6 @@ namespace EIO12S
             this.label7.Location = new Point(18, 0);
             this.label7.Name = "label7";
             this.label7.Size = new Size(200, 20);
-            this.label7.TabIndex = 8;
             this.label7.Visible = false;
             // 
             // label8
@@ -1423,7 +1368,6 @@ namespace EIO12S
             this.label8.Location = new Point(18, 0);
             this.label8.Name = "label8";
             this.label8.Size = new Size(200, 20);
-            this.label8.TabIndex = 9;
             this.label8.Visible = false;
             // 
             // label43
@@ -1431,7 +1375,6 @@ namespace EIO12S
             this.label43.Location = new Point(18, 0);
             this.label43.Name = "label43";
             this.label43.Size = new Size(200, 20);
-            this.label43.TabIndex = 10;
             this.label43.Visible = false;
             // 
             // label44
@@ -1439,7 +1382,6 @@ namespace EIO12S
             this.label44.Location = new Point(18, 0);
             this.label44.Name = "label44";
             this.label44.Size = new Size(200, 20);
-            this.label44.TabIndex = 11;
             this.label44.Visible = false;
             // 
             // label45
@@ -1447,7 +1389,6 @@ namespace EIO12S
             this.label45.Location = new Point(18, 0);
             this.label45.Name = "label45";
             this.label45.Size = new Size(200, 20);
-            this.label45.TabIndex = 12;
             this.label45.Visible = false;
             // 
             // label68
@@ -1455,7 +1396,6 @@ namespace EIO12S
             this.label68.Location = new Point(18, 0);
             this.label68.Name = "label68";
             this.label68.Size = new Size(200, 20);
-            this.label68.TabIndex = 13;
             this.label68.Visible = false;
             // 
             // label67
@@ -1463,7 +1403,6 @@ namespace EIO12S
             this.label67.Location = new Point(18, 0);
             this.label67.Name = "label67";
             this.label67.Size = new Size(200, 20);
-            this.label67.TabIndex = 14;
             this.label67.Visible = false;
             // 
             // label66
@@ -1471,7 +1410,6 @@ namespace EIO12S
             this.label66.Location = new Point(18, 0);
             this.label66.Name = "label66";
             this.label66.Size = new Size(200, 20);
-            this.label66.TabIndex = 15;
             this.label66.Visible = false;
             // 
             // label46
@@ -1479,7 +1417,6 @@ namespace EIO12S
             this.label46.Location = new Point(18, 0);
             this.label46.Name = "label46";
             this.label46.Size = new Size(200, 20);
-            this.label46.TabIndex = 16;
             this.label46.Visible = false;
             // 
             // panelDim
@@ -1521,35 +1458,32 @@ namespace EIO12S
             this.label13.Location = new Point(0, 8);
             this.label13.Name = "label13";
             this.label13.Size = new Size(120, 20);
-            this.label13.TabIndex = 0;
             // 
             // dimInternal
             // 
             this.dimInternal.Location = new Point(125, 5);
             this.dimInternal.Name = "dimInternal";
             this.dimInternal.Size = new Size(80, 20);
-            this.dimInternal.TabIndex = 1;
+            this.dimInternal.TabIndex = 0;
             // 
             // label12
             // 
             this.label12.Location = new Point(0, 38);
             this.label12.Name = "label12";
             this.label12.Size = new Size(120, 20);
-            this.label12.TabIndex = 2;
             // 
             // lblLearningModeSel
             // 
             this.lblLearningModeSel.Location = new Point(0, 68);
             this.lblLearningModeSel.Name = "lblLearningModeSel";
             this.lblLearningModeSel.Size = new Size(120, 20);
-            this.lblLearningModeSel.TabIndex = 3;
             // 
             // cbDimModeSel
             // 
             this.cbDimModeSel.Location = new Point(125, 65);
             this.cbDimModeSel.Name = "cbDimModeSel";
             this.cbDimModeSel.Size = new Size(95, 21);
-            this.cbDimModeSel.TabIndex = 4;
+            this.cbDimModeSel.TabIndex = 1;
             this.cbDimModeSel.DropDownStyle = ComboBoxStyle.DropDownList;
             // 
             // btnSetDimMode
@@ -1557,7 +1491,7 @@ namespace EIO12S
             this.btnSetDimMode.Location = new Point(125, 93);
             this.btnSetDimMode.Name = "btnSetDimMode";
             this.btnSetDimMode.Size = new Size(80, 26);
-            this.btnSetDimMode.TabIndex = 5;
+            this.btnSetDimMode.TabIndex = 2;
             this.btnSetDimMode.Click += new EventHandler(this.btnSetDimMode_Click);
             // 
             // lblLS1
@@ -1565,14 +1499,12 @@ namespace EIO12S
             this.lblLS1.Location = new Point(0, 128);
             this.lblLS1.Name = "lblLS1";
             this.lblLS1.Size = new Size(120, 20);
-            this.lblLS1.TabIndex = 6;
             // 
             // lblLS
             // 
             this.lblLS.Location = new Point(125, 128);
             this.lblLS.Name = "lblLS";
             this.lblLS.Size = new Size(95, 20);
-            this.lblLS.TabIndex = 7;
             this.lblLS.Text = "-";
             // 
             // label15
@@ -1580,14 +1512,12 @@ namespace EIO12S
             this.label15.Location = new Point(0, 158);
             this.label15.Name = "label15";
             this.label15.Size = new Size(120, 20);
-            this.label15.TabIndex = 8;
             // 
             // lblDS
             // 
             this.lblDS.Location = new Point(125, 158);
             this.lblDS.Name = "lblDS";
             this.lblDS.Size = new Size(95, 20);
-            this.lblDS.TabIndex = 9;
             this.lblDS.Text = "-";
             // 
             // btnInternalDimOn
@@ -1595,7 +1525,7 @@ namespace EIO12S
             this.btnInternalDimOn.Location = new Point(125, 33);
             this.btnInternalDimOn.Name = "btnInternalDimOn";
             this.btnInternalDimOn.Size = new Size(40, 26);
-            this.btnInternalDimOn.TabIndex = 10;
+            this.btnInternalDimOn.TabIndex = 3;
             this.btnInternalDimOn.Click += new EventHandler(this.btnInternalDimOn_Click);
             // 
             // btnInternalDimOff
@@ -1603,7 +1533,7 @@ namespace EIO12S
             this.btnInternalDimOff.Location = new Point(170, 33);
             this.btnInternalDimOff.Name = "btnInternalDimOff";
             this.btnInternalDimOff.Size = new Size(40, 26);
-            this.btnInternalDimOff.TabIndex = 11;
+            this.btnInternalDimOff.TabIndex = 4;
             this.btnInternalDimOff.Click += new EventHandler(this.btnInternalDimOff_Click);
             // 
             // label22
@@ -1611,14 +1541,13 @@ namespace EIO12S
             this.label22.Location = new Point(220, 8);
             this.label22.Name = "label22";
             this.label22.Size = new Size(135, 20);
-            this.label22.TabIndex = 12;
             // 
             // cbUpSpeed
             // 
             this.cbUpSpeed.Location = new Point(355, 5);
             this.cbUpSpeed.Name = "cbUpSpeed";
             this.cbUpSpeed.Size = new Size(82, 21);
-            this.cbUpSpeed.TabIndex = 13;
+            this.cbUpSpeed.TabIndex = 5;
             this.cbUpSpeed.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbUpSpeed.SelectedIndexChanged += new EventHandler(this.cbDimConfig_SelectedIndexChanged);
             // 
@@ -1627,14 +1556,13 @@ namespace EIO12S
             this.label33.Location = new Point(220, 38);
             this.label33.Name = "label33";
             this.label33.Size = new Size(135, 20);
-            this.label33.TabIndex = 14;
             // 
             // cbDownSpeed
             // 
             this.cbDownSpeed.Location = new Point(355, 35);
             this.cbDownSpeed.Name = "cbDownSpeed";
             this.cbDownSpeed.Size = new Size(82, 21);
-            this.cbDownSpeed.TabIndex = 15;
+            this.cbDownSpeed.TabIndex = 6;
             this.cbDownSpeed.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbDownSpeed.SelectedIndexChanged += new EventHandler(this.cbDimConfig_SelectedIndexChanged);
             // 
@@ -1643,14 +1571,13 @@ namespace EIO12S
             this.label40.Location = new Point(220, 68);
             this.label40.Name = "label40";
             this.label40.Size = new Size(135, 20);
-            this.label40.TabIndex = 16;
             // 
             // cbRelSpeed
             // 
             this.cbRelSpeed.Location = new Point(355, 65);
             this.cbRelSpeed.Name = "cbRelSpeed";
             this.cbRelSpeed.Size = new Size(82, 21);
-            this.cbRelSpeed.TabIndex = 17;
+            this.cbRelSpeed.TabIndex = 7;
             this.cbRelSpeed.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbRelSpeed.SelectedIndexChanged += new EventHandler(this.cbDimConfig_SelectedIndexChanged);
             // 
@@ -1659,14 +1586,13 @@ namespace EIO12S
             this.label71.Location = new Point(220, 98);
             this.label71.Name = "label71";
             this.label71.Size = new Size(135, 20);
-            this.label71.TabIndex = 18;
             // 
             // cbSpecialSeq
             // 
             this.cbSpecialSeq.Location = new Point(355, 95);
             this.cbSpecialSeq.Name = "cbSpecialSeq";
             this.cbSpecialSeq.Size = new Size(82, 21);
-            this.cbSpecialSeq.TabIndex = 19;
+            this.cbSpecialSeq.TabIndex = 8;
             this.cbSpecialSeq.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbSpecialSeq.SelectedIndexChanged += new EventHandler(this.cbDimConfig_SelectedIndexChanged);
             // 
@@ -1675,14 +1601,13 @@ namespace EIO12S
             this.label72.Location = new Point(220, 128);
             this.label72.Name = "label72";
             this.label72.Size = new Size(135, 20);
-            this.label72.TabIndex = 20;
             // 
             // cbDoublePress
             // 
             this.cbDoublePress.Location = new Point(355, 125);
             this.cbDoublePress.Name = "cbDoublePress";
             this.cbDoublePress.Size = new Size(82, 21);
-            this.cbDoublePress.TabIndex = 21;
+            this.cbDoublePress.TabIndex = 9;
             this.cbDoublePress.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cbDoublePress.SelectedIndexChanged += new EventHandler(this.cbDimConfig_SelectedIndexChanged);
             // 
@@ -1691,14 +1616,13 @@ namespace EIO12S
             this.label19.Location = new Point(220, 158);
             this.label19.Name = "label19";
             this.label19.Size = new Size(95, 20);
-            this.label19.TabIndex = 22;
             // 
             // hoursCounter
             // 
             this.hoursCounter.Location = new Point(315, 155);
             this.hoursCounter.Name = "hoursCounter";
             this.hoursCounter.Size = new Size(75, 20);
-            this.hoursCounter.TabIndex = 23;
+            this.hoursCounter.TabIndex = 10;
             this.hoursCounter.Maximum = new decimal(new int[] { 1000000, 0, 0, 0 });
             // 
             // btnSetHoursCounter
@@ -1706,7 +1630,7 @@ namespace EIO12S
             this.btnSetHoursCounter.Location = new Point(395, 153);
             this.btnSetHoursCounter.Name = "btnSetHoursCounter";
             this.btnSetHoursCounter.Size = new Size(40, 26);
-            this.btnSetHoursCounter.TabIndex = 24;
+            this.btnSetHoursCounter.TabIndex = 11;
             this.btnSetHoursCounter.Click += new EventHandler(this.btnSetHoursCounter_Click);
             // 
             // lblSavedtoProduct
@@ -1714,7 +1638,6 @@ namespace EIO12S
             this.lblSavedtoProduct.Location = new Point(220, 182);
             this.lblSavedtoProduct.Name = "lblSavedtoProduct";
             this.lblSavedtoProduct.Size = new Size(150, 16);
-            this.lblSavedtoProduct.TabIndex = 25;
             this.lblSavedtoProduct.ForeColor = Color.Green;
             this.lblSavedtoProduct.Visible = false;
             // 
@@ -1723,14 +1646,12 @@ namespace EIO12S
             this.label54.Location = new Point(20, 10);
             this.label54.Name = "label54";
             this.label54.Size = new Size(60, 18);
-            this.label54.TabIndex = 0;
             // 
             // pbI1On
             // 
             this.pbI1On.Location = new Point(40, 30);
             this.pbI1On.Name = "pbI1On";
             this.pbI1On.Size = new Size(20, 20);
-            this.pbI1On.TabIndex = 1;
             this.pbI1On.BackColor = Color.LimeGreen;
             this.pbI1On.Visible = false;
             // 
@@ -1739,7 +1660,6 @@ namespace EIO12S
             this.pbI1Off.Location = new Point(40, 30);
             this.pbI1Off.Name = "pbI1Off";
             this.pbI1Off.Size = new Size(20, 20);
-            this.pbI1Off.TabIndex = 2;
             this.pbI1Off.BackColor = Color.Gray;
             // 
             // btnO1
@@ -1747,7 +1667,7 @@ namespace EIO12S
             this.btnO1.Location = new Point(20, 65);
             this.btnO1.Name = "btnO1";
             this.btnO1.Size = new Size(64, 28);
-            this.btnO1.TabIndex = 3;
+            this.btnO1.TabIndex = 0;
             this.btnO1.BackColor = Color.WhiteSmoke;
             this.btnO1.Tag = OPCODE.OUT1;
             this.btnO1.Click += new EventHandler(this.btnO_Click);
@@ -1757,7 +1677,7 @@ namespace EIO12S
             this.dim1.Location = new Point(20, 97);
             this.dim1.Name = "dim1";
             this.dim1.Size = new Size(64, 20);
-            this.dim1.TabIndex = 4;
+            this.dim1.TabIndex = 1;
             this.dim1.Tag = (byte)0;
             this.dim1.Visible = false;
             this.dim1.ValueChanged += new EventHandler(this.dim_ValueChanged);
@@ -1767,7 +1687,7 @@ namespace EIO12S
             this.btnVI1.Location = new Point(20, 130);
             this.btnVI1.Name = "btnVI1";
             this.btnVI1.Size = new Size(64, 40);
-            this.btnVI1.TabIndex = 5;
+            this.btnVI1.TabIndex = 2;
             this.btnVI1.BackColor = Color.WhiteSmoke;
             this.btnVI1.Tag = OPCODE.VIN1;
             this.btnVI1.Click += new EventHandler(this.btnVI_Click);
@@ -1777,14 +1697,12 @@ namespace EIO12S
             this.label55.Location = new Point(88, 10);
             this.label55.Name = "label55";
             this.label55.Size = new Size(60, 18);
-            this.label55.TabIndex = 6;
             // 
             // pbI2On
             // 
             this.pbI2On.Location = new Point(108, 30);
             this.pbI2On.Name = "pbI2On";
             this.pbI2On.Size = new Size(20, 20);
-            this.pbI2On.TabIndex = 7;
             this.pbI2On.BackColor = Color.LimeGreen;
             this.pbI2On.Visible = false;
             // 
@@ -1793,7 +1711,6 @@ namespace EIO12S
             this.pbI2Off.Location = new Point(108, 30);
             this.pbI2Off.Name = "pbI2Off";
             this.pbI2Off.Size = new Size(20, 20);
-            this.pbI2Off.TabIndex = 8;
             this.pbI2Off.BackColor = Color.Gray;
             // 
             // btnO2
@@ -1801,7 +1718,7 @@ namespace EIO12S
             this.btnO2.Location = new Point(88, 65);
             this.btnO2.Name = "btnO2";
             this.btnO2.Size = new Size(64, 28);
-            this.btnO2.TabIndex = 9;
+            this.btnO2.TabIndex = 3;
             this.btnO2.BackColor = Color.WhiteSmoke;
             this.btnO2.Tag = OPCODE.OUT2;
             this.btnO2.Click += new EventHandler(this.btnO_Click);
@@ -1811,7 +1728,7 @@ namespace EIO12S
             this.dim2.Location = new Point(88, 97);
             this.dim2.Name = "dim2";
             this.dim2.Size = new Size(64, 20);
-            this.dim2.TabIndex = 10;
+            this.dim2.TabIndex = 4;
             this.dim2.Tag = (byte)1;
             this.dim2.Visible = false;
             this.dim2.ValueChanged += new EventHandler(this.dim_ValueChanged);
@@ -1821,7 +1738,7 @@ namespace EIO12S
             this.btnVI2.Location = new Point(88, 130);
             this.btnVI2.Name = "btnVI2";
             this.btnVI2.Size = new Size(64, 40);
-            this.btnVI2.TabIndex = 11;
+            this.btnVI2.TabIndex = 5;
             this.btnVI2.BackColor = Color.WhiteSmoke;
             this.btnVI2.Tag = OPCODE.VIN2;
             this.btnVI2.Click += new EventHandler(this.btnVI_Click);
@@ -1831,14 +1748,12 @@ namespace EIO12S
             this.label56.Location = new Point(156, 10);
             this.label56.Name = "label56";
             this.label56.Size = new Size(60, 18);
-            this.label56.TabIndex = 12;
             // 
             // pbI3On
             // 
             this.pbI3On.Location = new Point(176, 30);
             this.pbI3On.Name = "pbI3On";
             this.pbI3On.Size = new Size(20, 20);
-            this.pbI3On.TabIndex = 13;
             this.pbI3On.BackColor = Color.LimeGreen;
             this.pbI3On.Visible = false;
             // 
@@ -1847,7 +1762,6 @@ namespace EIO12S
             this.pbI3Off.Location = new Point(176, 30);
             this.pbI3Off.Name = "pbI3Off";
             this.pbI3Off.Size = new Size(20, 20);
-            this.pbI3Off.TabIndex = 14;
             this.pbI3Off.BackColor = Color.Gray;
             // 
             // btnO3
@@ -1855,7 +1769,7 @@ namespace EIO12S
             this.btnO3.Location = new Point(156, 65);
             this.btnO3.Name = "btnO3";
             this.btnO3.Size = new Size(64, 28);
-            this.btnO3.TabIndex = 15;
+            this.btnO3.TabIndex = 6;
             this.btnO3.BackColor = Color.WhiteSmoke;
             this.btnO3.Tag = OPCODE.OUT3;
             this.btnO3.Click += new EventHandler(this.btnO_Click);
@@ -1865,7 +1779,7 @@ namespace EIO12S
             this.dim3.Location = new Point(156, 97);
             this.dim3.Name = "dim3";
             this.dim3.Size = new Size(64, 20);
-            this.dim3.TabIndex = 16;
+            this.dim3.TabIndex = 7;
             this.dim3.Tag = (byte)2;
             this.dim3.Visible = false;
             this.dim3.ValueChanged += new EventHandler(this.dim_ValueChanged);
@@ -1875,7 +1789,7 @@ namespace EIO12S
             this.btnVI3.Location = new Point(156, 130);
             this.btnVI3.Name = "btnVI3";
             this.btnVI3.Size = new Size(64, 40);
-            this.btnVI3.TabIndex = 17;
+            this.btnVI3.TabIndex = 8;
             this.btnVI3.BackColor = Color.WhiteSmoke;
             this.btnVI3.Tag = OPCODE.VIN3;
             this.btnVI3.Click += new EventHandler(this.btnVI_Click);
@@ -1885,14 +1799,12 @@ namespace EIO12S
             this.label57.Location = new Point(224, 10);
             this.label57.Name = "label57";
             this.label57.Size = new Size(60, 18);
-            this.label57.TabIndex = 18;
             // 
             // pbI4On
             // 
             this.pbI4On.Location = new Point(244, 30);
             this.pbI4On.Name = "pbI4On";
             this.pbI4On.Size = new Size(20, 20);
-            this.pbI4On.TabIndex = 19;
             this.pbI4On.BackColor = Color.LimeGreen;
             this.pbI4On.Visible = false;
             // 
@@ -1901,7 +1813,6 @@ namespace EIO12S
             this.pbI4Off.Location = new Point(244, 30);
             this.pbI4Off.Name = "pbI4Off";
             this.pbI4Off.Size = new Size(20, 20);
-            this.pbI4Off.TabIndex = 20;
             this.pbI4Off.BackColor = Color.Gray;
             // 
             // btnO4
@@ -1909,7 +1820,7 @@ namespace EIO12S
             this.btnO4.Location = new Point(224, 65);
             this.btnO4.Name = "btnO4";
             this.btnO4.Size = new Size(64, 28);
-            this.btnO4.TabIndex = 21;
+            this.btnO4.TabIndex = 9;
             this.btnO4.BackColor = Color.WhiteSmoke;
             this.btnO4.Tag = OPCODE.OUT4;
             this.btnO4.Click += new EventHandler(this.btnO_Click);
@@ -1919,7 +1830,7 @@ namespace EIO12S
             this.dim4.Location = new Point(224, 97);
             this.dim4.Name = "dim4";
             this.dim4.Size = new Size(64, 20);
-            this.dim4.TabIndex = 22;
+            this.dim4.TabIndex = 10;
             this.dim4.Tag = (byte)3;
             this.dim4.Visible = false;
             this.dim4.ValueChanged += new EventHandler(this.dim_ValueChanged);
@@ -1929,7 +1840,7 @@ namespace EIO12S
             this.btnVI4.Location = new Point(224, 130);
             this.btnVI4.Name = "btnVI4";
             this.btnVI4.Size = new Size(64, 40);
-            this.btnVI4.TabIndex = 23;
+            this.btnVI4.TabIndex = 11;
             this.btnVI4.BackColor = Color.WhiteSmoke;
             this.btnVI4.Tag = OPCODE.VIN4;
             this.btnVI4.Click += new EventHandler(this.btnVI_Click);
@@ -1939,14 +1850,12 @@ namespace EIO12S
             this.label58.Location = new Point(292, 10);
             this.label58.Name = "label58";
             this.label58.Size = new Size(60, 18);
-            this.label58.TabIndex = 24;
             // 
             // pbI5On
             // 
             this.pbI5On.Location = new Point(312, 30);
             this.pbI5On.Name = "pbI5On";
             this.pbI5On.Size = new Size(20, 20);
-            this.pbI5On.TabIndex = 25;
             this.pbI5On.BackColor = Color.LimeGreen;
             this.pbI5On.Visible = false;
             // 
@@ -1955,7 +1864,6 @@ namespace EIO12S
             this.pbI5Off.Location = new Point(312, 30);
             this.pbI5Off.Name = "pbI5Off";
             this.pbI5Off.Size = new Size(20, 20);
-            this.pbI5Off.TabIndex = 26;
             this.pbI5Off.BackColor = Color.Gray;
             // 
             // btnO5
@@ -1963,7 +1871,7 @@ namespace EIO12S
             this.btnO5.Location = new Point(292, 65);
             this.btnO5.Name = "btnO5";
             this.btnO5.Size = new Size(64, 28);
-            this.btnO5.TabIndex = 27;
+            this.btnO5.TabIndex = 12;
             this.btnO5.BackColor = Color.WhiteSmoke;
             this.btnO5.Tag = OPCODE.OUT5;
             this.btnO5.Click += new EventHandler(this.btnO_Click);
@@ -1973,7 +1881,7 @@ namespace EIO12S
             this.dim5.Location = new Point(292, 97);
             this.dim5.Name = "dim5";
             this.dim5.Size = new Size(64, 20);
-            this.dim5.TabIndex = 28;
+            this.dim5.TabIndex = 13;
             this.dim5.Tag = (byte)4;
             this.dim5.Visible = false;
             this.dim5.ValueChanged += new EventHandler(this.dim_ValueChanged);
@@ -1983,7 +1891,7 @@ namespace EIO12S
             this.btnVI5.Location = new Point(292, 130);
             this.btnVI5.Name = "btnVI5";
             this.btnVI5.Size = new Size(64, 40);
-            this.btnVI5.TabIndex = 29;
+            this.btnVI5.TabIndex = 14;
             this.btnVI5.BackColor = Color.WhiteSmoke;
             this.btnVI5.Tag = OPCODE.VIN5;
             this.btnVI5.Click += new EventHandler(this.btnVI_Click);
@@ -1993,14 +1901,12 @@ namespace EIO12S
             this.label59.Location = new Point(360, 10);
             this.label59.Name = "label59";
             this.label59.Size = new Size(60, 18);
-            this.label59.TabIndex = 30;
             // 
             // pbI6On
             // 
             this.pbI6On.Location = new Point(380, 30);
             this.pbI6On.Name = "pbI6On";
             this.pbI6On.Size = new Size(20, 20);
-            this.pbI6On.TabIndex = 31;
             this.pbI6On.BackColor = Color.LimeGreen;
             this.pbI6On.Visible = false;
             // 
@@ -2009,7 +1915,6 @@ namespace EIO12S
             this.pbI6Off.Location = new Point(380, 30);
             this.pbI6Off.Name = "pbI6Off";
             this.pbI6Off.Size = new Size(20, 20);
-            this.pbI6Off.TabIndex = 32;
             this.pbI6Off.BackColor = Color.Gray;
             // 
             // btnO6
@@ -2017,7 +1922,7 @@ namespace EIO12S
             this.btnO6.Location = new Point(360, 65);
             this.btnO6.Name = "btnO6";
             this.btnO6.Size = new Size(64, 28);
-            this.btnO6.TabIndex = 33;
+            this.btnO6.TabIndex = 15;
             this.btnO6.BackColor = Color.WhiteSmoke;
             this.btnO6.Tag = OPCODE.OUT6;
             this.btnO6.Click += new EventHandler(this.btnO_Click);
@@ -2027,7 +1932,7 @@ namespace EIO12S
             this.dim6.Location = new Point(360, 97);
             this.dim6.Name = "dim6";
             this.dim6.Size = new Size(64, 20);
-            this.dim6.TabIndex = 34;
+            this.dim6.TabIndex = 16;
             this.dim6.Tag = (byte)5;
             this.dim6.Visible = false;
             this.dim6.ValueChanged += new EventHandler(this.dim_ValueChanged);
@@ -2037,7 +1942,7 @@ namespace EIO12S
             this.btnVI6.Location = new Point(360, 130);
             this.btnVI6.Name = "btnVI6";
             this.btnVI6.Size = new Size(64, 40);
-            this.btnVI6.TabIndex = 35;
+            this.btnVI6.TabIndex = 17;
             this.btnVI6.BackColor = Color.WhiteSmoke;
             this.btnVI6.Tag = OPCODE.VIN6;
             this.btnVI6.Click += new EventHandler(this.btnVI_Click);
@@ -2047,14 +1952,12 @@ namespace EIO12S
             this.label60.Location = new Point(428, 10);
             this.label60.Name = "label60";
             this.label60.Size = new Size(60, 18);
-            this.label60.TabIndex = 36;
             // 
             // pbI7On
             // 
             this.pbI7On.Location = new Point(448, 30);
             this.pbI7On.Name = "pbI7On";
             this.pbI7On.Size = new Size(20, 20);
-            this.pbI7On.TabIndex = 37;
             this.pbI7On.BackColor = Color.LimeGreen;
             this.pbI7On.Visible = false;
             // 
@@ -2063,7 +1966,6 @@ namespace EIO12S
             this.pbI7Off.Location = new Point(448, 30);
             this.pbI7Off.Name = "pbI7Off";
             this.pbI7Off.Size = new Size(20, 20);
-            this.pbI7Off.TabIndex = 38;
             this.pbI7Off.BackColor = Color.Gray;
             // 
             // btnO7
@@ -2071,7 +1973,7 @@ namespace EIO12S
             this.btnO7.Location = new Point(428, 65);
             this.btnO7.Name = "btnO7";
             this.btnO7.Size = new Size(64, 28);
-            this.btnO7.TabIndex = 39;
+            this.btnO7.TabIndex = 18;
             this.btnO7.BackColor = Color.WhiteSmoke;
             this.btnO7.Tag = OPCODE.OUT7;
             this.btnO7.Click += new EventHandler(this.btnO_Click);
@@ -2081,7 +1983,7 @@ namespace EIO12S
             this.dim7.Location = new Point(428, 97);
             this.dim7.Name = "dim7";
             this.dim7.Size = new Size(64, 20);
-            this.dim7.TabIndex = 40;
+            this.dim7.TabIndex = 19;
             this.dim7.Tag = (byte)6;
             this.dim7.Visible = false;
             this.dim7.ValueChanged += new EventHandler(this.dim_ValueChanged);
@@ -2091,7 +1993,7 @@ namespace EIO12S
             this.btnVI7.Location = new Point(428, 130);
             this.btnVI7.Name = "btnVI7";
             this.btnVI7.Size = new Size(64, 40);
-            this.btnVI7.TabIndex = 41;
+            this.btnVI7.TabIndex = 20;
             this.btnVI7.BackColor = Color.WhiteSmoke;
             this.btnVI7.Tag = OPCODE.VIN7;
             this.btnVI7.Click += new EventHandler(this.btnVI_Click);
@@ -2101,14 +2003,12 @@ namespace EIO12S
             this.label61.Location = new Point(496, 10);
             this.label61.Name = "label61";
             this.label61.Size = new Size(60, 18);
-            this.label61.TabIndex = 42;
             // 
             // pbI8On
             // 
             this.pbI8On.Location = new Point(516, 30);
             this.pbI8On.Name = "pbI8On";
             this.pbI8On.Size = new Size(20, 20);
-            this.pbI8On.TabIndex = 43;
             this.pbI8On.BackColor = Color.LimeGreen;
             this.pbI8On.Visible = false;
             // 
@@ -2117,7 +2017,6 @@ namespace EIO12S
             this.pbI8Off.Location = new Point(516, 30);
             this.pbI8Off.Name = "pbI8Off";
             this.pbI8Off.Size = new Size(20, 20);
-            this.pbI8Off.TabIndex = 44;
             this.pbI8Off.BackColor = Color.Gray;
             // 
             // btnO8
@@ -2125,7 +2024,7 @@ namespace EIO12S
             this.btnO8.Location = new Point(496, 65);
             this.btnO8.Name = "btnO8";
             this.btnO8.Size = new Size(64, 28);
-            this.btnO8.TabIndex = 45;
+            this.btnO8.TabIndex = 21;
             this.btnO8.BackColor = Color.WhiteSmoke;
             this.btnO8.Tag = OPCODE.OUT8;
             this.btnO8.Click += new EventHandler(this.btnO_Click);
@@ -2135,7 +2034,7 @@ namespace EIO12S
             this.dim8.Location = new Point(496, 97);
             this.dim8.Name = "dim8";
             this.dim8.Size = new Size(64, 20);
-            this.dim8.TabIndex = 46;
+            this.dim8.TabIndex = 22;
             this.dim8.Tag = (byte)7;
             this.dim8.Visible = false;
             this.dim8.ValueChanged += new EventHandler(this.dim_ValueChanged);
@@ -2145,7 +2044,7 @@ namespace EIO12S
             this.btnVI8.Location = new Point(496, 130);
             this.btnVI8.Name = "btnVI8";
             this.btnVI8.Size = new Size(64, 40);
-            this.btnVI8.TabIndex = 47;
+            this.btnVI8.TabIndex = 23;
             this.btnVI8.BackColor = Color.WhiteSmoke;
             this.btnVI8.Tag = OPCODE.VIN8;
             this.btnVI8.Click += new EventHandler(this.btnVI_Click);
@@ -2155,14 +2054,12 @@ namespace EIO12S
             this.label62.Location = new Point(564, 10);
             this.label62.Name = "label62";
             this.label62.Size = new Size(60, 18);
-            this.label62.TabIndex = 48;
             // 
             // pbI9On
             // 
             this.pbI9On.Location = new Point(584, 30);
             this.pbI9On.Name = "pbI9On";
             this.pbI9On.Size = new Size(20, 20);
-            this.pbI9On.TabIndex = 49;
             this.pbI9On.BackColor = Color.LimeGreen;
             this.pbI9On.Visible = false;
             // 
@@ -2171,7 +2068,6 @@ namespace EIO12S
             this.pbI9Off.Location = new Point(584, 30);
             this.pbI9Off.Name = "pbI9Off";
             this.pbI9Off.Size = new Size(20, 20);
-            this.pbI9Off.TabIndex = 50;
             this.pbI9Off.BackColor = Color.Gray;
             // 
             // btnO9
@@ -2179,7 +2075,7 @@ namespace EIO12S
             this.btnO9.Location = new Point(564, 65);
             this.btnO9.Name = "btnO9";
             this.btnO9.Size = new Size(64, 28);
-            this.btnO9.TabIndex = 51;
+            this.btnO9.TabIndex = 24;
             this.btnO9.BackColor = Color.WhiteSmoke;
             this.btnO9.Tag = OPCODE.OUT9;
             this.btnO9.Click += new EventHandler(this.btnO_Click);
@@ -2189,7 +2085,7 @@ namespace EIO12S
             this.dim9.Location = new Point(564, 97);
             this.dim9.Name = "dim9";
             this.dim9.Size = new Size(64, 20);
-            this.dim9.TabIndex = 52;
+            this.dim9.TabIndex = 25;
             this.dim9.Tag = (byte)8;
             this.dim9.Visible = false;
             this.dim9.ValueChanged += new EventHandler(this.dim_ValueChanged);
@@ -2199,7 +2095,7 @@ namespace EIO12S
             this.btnVI9.Location = new Point(564, 130);
             this.btnVI9.Name = "btnVI9";
             this.btnVI9.Size = new Size(64, 40);
-            this.btnVI9.TabIndex = 53;
+            this.btnVI9.TabIndex = 26;
             this.btnVI9.BackColor = Color.WhiteSmoke;
             this.btnVI9.Tag = OPCODE.VIN9;
             this.btnVI9.Click += new EventHandler(this.btnVI_Click);
@@ -2209,14 +2105,12 @@ namespace EIO12S
             this.label63.Location = new Point(632, 10);
             this.label63.Name = "label63";
             this.label63.Size = new Size(60, 18);
-            this.label63.TabIndex = 54;
             // 
             // pbI10On
             // 
             this.pbI10On.Location = new Point(652, 30);
             this.pbI10On.Name = "pbI10On";
             this.pbI10On.Size = new Size(20, 20);
-            this.pbI10On.TabIndex = 55;
             this.pbI10On.BackColor = Color.LimeGreen;
             this.pbI10On.Visible = false;
             // 
@@ -2225,7 +2119,6 @@ namespace EIO12S
             this.pbI10Off.Location = new Point(652, 30);
             this.pbI10Off.Name = "pbI10Off";
             this.pbI10Off.Size = new Size(20, 20);
-            this.pbI10Off.TabIndex = 56;
             this.pbI10Off.BackColor = Color.Gray;
             // 
             // btnO10
@@ -2233,7 +2126,7 @@ namespace EIO12S
             this.btnO10.Location = new Point(632, 65);
             this.btnO10.Name = "btnO10";
             this.btnO10.Size = new Size(64, 28);
-            this.btnO10.TabIndex = 57;
+            this.btnO10.TabIndex = 27;
             this.btnO10.BackColor = Color.WhiteSmoke;
             this.btnO10.Tag = OPCODE.OUT10;
             this.btnO10.Click += new EventHandler(this.btnO_Click);
@@ -2243,7 +2136,7 @@ namespace EIO12S
             this.dim10.Location = new Point(632, 97);
             this.dim10.Name = "dim10";
             this.dim10.Size = new Size(64, 20);
-            this.dim10.TabIndex = 58;
+            this.dim10.TabIndex = 28;
             this.dim10.Tag = (byte)9;
             this.dim10.Visible = false;
             this.dim10.ValueChanged += new EventHandler(this.dim_ValueChanged);
@@ -2253,7 +2146,7 @@ namespace EIO12S
             this.btnVI10.Location = new Point(632, 130);
             this.btnVI10.Name = "btnVI10";
             this.btnVI10.Size = new Size(64, 40);
-            this.btnVI10.TabIndex = 59;
+            this.btnVI10.TabIndex = 29;
             this.btnVI10.BackColor = Color.WhiteSmoke;
             this.btnVI10.Tag = OPCODE.VIN10;
             this.btnVI10.Click += new EventHandler(this.btnVI_Click);
@@ -2263,14 +2156,12 @@ namespace EIO12S
             this.label64.Location = new Point(700, 10);
             this.label64.Name = "label64";
             this.label64.Size = new Size(60, 18);
-            this.label64.TabIndex = 60;
             // 
             // pbI11On
             // 
             this.pbI11On.Location = new Point(720, 30);
             this.pbI11On.Name = "pbI11On";
             this.pbI11On.Size = new Size(20, 20);
-            this.pbI11On.TabIndex = 61;
             this.pbI11On.BackColor = Color.LimeGreen;
             this.pbI11On.Visible = false;
             // 
@@ -2279,7 +2170,6 @@ namespace EIO12S
             this.pbI11Off.Location = new Point(720, 30);
             this.pbI11Off.Name = "pbI11Off";
             this.pbI11Off.Size = new Size(20, 20);
-            this.pbI11Off.TabIndex = 62;
             this.pbI11Off.BackColor = Color.Gray;
             // 
             // btnO11
@@ -2287,7 +2177,7 @@ namespace EIO12S
             this.btnO11.Location = new Point(700, 65);
             this.btnO11.Name = "btnO11";
             this.btnO11.Size = new Size(64, 28);
-            this.btnO11.TabIndex = 63;
+            this.btnO11.TabIndex = 30;
             this.btnO11.BackColor = Color.WhiteSmoke;
             this.btnO11.Tag = OPCODE.OUT11;
             this.btnO11.Click += new EventHandler(this.btnO_Click);
@@ -2297,7 +2187,7 @@ namespace EIO12S
             this.dim11.Location = new Point(700, 97);
             this.dim11.Name = "dim11";
             this.dim11.Size = new Size(64, 20);
-            this.dim11.TabIndex = 64;
+            this.dim11.TabIndex = 31;
             this.dim11.Tag = (byte)10;
             this.dim11.Visible = false;
             this.dim11.ValueChanged += new EventHandler(this.dim_ValueChanged);
@@ -2307,7 +2197,7 @@ namespace EIO12S
             this.btnVI11.Location = new Point(700, 130);
             this.btnVI11.Name = "btnVI11";
             this.btnVI11.Size = new Size(64, 40);
-            this.btnVI11.TabIndex = 65;
+            this.btnVI11.TabIndex = 32;
             this.btnVI11.BackColor = Color.WhiteSmoke;
             this.btnVI11.Tag = OPCODE.VIN11;
             this.btnVI11.Click += new EventHandler(this.btnVI_Click);
@@ -2317,14 +2207,12 @@ namespace EIO12S
             this.label65.Location = new Point(768, 10);
             this.label65.Name = "label65";
             this.label65.Size = new Size(60, 18);
-            this.label65.TabIndex = 66;
             // 
             // pbI12On
             // 
             this.pbI12On.Location = new Point(788, 30);
             this.pbI12On.Name = "pbI12On";
             this.pbI12On.Size = new Size(20, 20);
-            this.pbI12On.TabIndex = 67;
             this.pbI12On.BackColor = Color.LimeGreen;
             this.pbI12On.Visible = false;
             // 
@@ -2333,7 +2221,6 @@ namespace EIO12S
             this.pbI12Off.Location = new Point(788, 30);
             this.pbI12Off.Name = "pbI12Off";
             this.pbI12Off.Size = new Size(20, 20);
-            this.pbI12Off.TabIndex = 68;
             this.pbI12Off.BackColor = Color.Gray;
             // 
             // btnO12
@@ -2341,7 +2228,7 @@ namespace EIO12S
             this.btnO12.Location = new Point(768, 65);
             this.btnO12.Name = "btnO12";
             this.btnO12.Size = new Size(64, 28);
-            this.btnO12.TabIndex = 69;
+            this.btnO12.TabIndex = 33;
             this.btnO12.BackColor = Color.WhiteSmoke;
             this.btnO12.Tag = OPCODE.OUT12;
             this.btnO12.Click += new EventHandler(this.btnO_Click);
@@ -2351,7 +2238,7 @@ namespace EIO12S
             this.dim12.Location = new Point(768, 97);
             this.dim12.Name = "dim12";
             this.dim12.Size = new Size(64, 20);
-            this.dim12.TabIndex = 70;
+            this.dim12.TabIndex = 34;
             this.dim12.Tag = (byte)11;
             this.dim12.Visible = false;
             this.dim12.ValueChanged += new EventHandler(this.dim_ValueChanged);
@@ -2361,7 +2248,7 @@ namespace EIO12S
             this.btnVI12.Location = new Point(768, 130);
             this.btnVI12.Name = "btnVI12";
             this.btnVI12.Size = new Size(64, 40);
-            this.btnVI12.TabIndex = 71;
+            this.btnVI12.TabIndex = 35;
             this.btnVI12.BackColor = Color.WhiteSmoke;
             this.btnVI12.Tag = OPCODE.VIN12;
             this.btnVI12.Click += new EventHandler(this.btnVI_Click);
@@ -2371,7 +2258,6 @@ namespace EIO12S
             this.lblDA.Location = new Point(20, 188);
             this.lblDA.Name = "lblDA";
             this.lblDA.Size = new Size(90, 20);
-            this.lblDA.TabIndex = 72;
             this.lblDA.Visible = false;
             // 
             // dimAll
@@ -2379,7 +2265,7 @@ namespace EIO12S
             this.dimAll.Location = new Point(115, 185);
             this.dimAll.Name = "dimAll";
             this.dimAll.Size = new Size(64, 20);
-            this.dimAll.TabIndex = 73;
+            this.dimAll.TabIndex = 36;
             this.dimAll.Visible = false;
             this.dimAll.ValueChanged += new EventHandler(this.dimAll_ValueChanged);
             // 
@@ -2388,7 +2274,6 @@ namespace EIO12S
             this.lblDim.Location = new Point(220, 188);
             this.lblDim.Name = "lblDim";
             this.lblDim.Size = new Size(60, 20);
-            this.lblDim.TabIndex = 74;
             this.lblDim.Visible = false;
             // 
             // dimInternal2
@@ -2396,7 +2281,7 @@ namespace EIO12S
             this.dimInternal2.Location = new Point(285, 185);
             this.dimInternal2.Name = "dimInternal2";
             this.dimInternal2.Size = new Size(64, 20);
-            this.dimInternal2.TabIndex = 75;
+            this.dimInternal2.TabIndex = 37;
             this.dimInternal2.Tag = (byte)12;
             this.dimInternal2.Visible = false;
             this.dimInternal2.ValueChanged += new EventHandler(this.dim_ValueChanged);
@@ -2406,7 +2291,6 @@ namespace EIO12S
             this.pbDimOut.Location = new Point(355, 185);
             this.pbDimOut.Name = "pbDimOut";
             this.pbDimOut.Size = new Size(20, 20);
-            this.pbDimOut.TabIndex = 76;
             this.pbDimOut.Visible = false;
             // 
             // gbSensors
@@ -2423,7 +2307,7 @@ namespace EIO12S
             this.gbSensors.Location = new Point(20, 225);
             this.gbSensors.Name = "gbSensors";
             this.gbSensors.Size = new Size(420, 130);
-            this.gbSensors.TabIndex = 77;
+            this.gbSensors.TabIndex = 38;
             this.gbSensors.Visible = false;
             // 
             // lblT
@@ -2431,70 +2315,60 @@ namespace EIO12S
             this.lblT.Location = new Point(10, 22);
             this.lblT.Name = "lblT";
             this.lblT.Size = new Size(110, 20);
-            this.lblT.TabIndex = 0;
             // 
             // Temperature1Label
             // 
             this.Temperature1Label.Location = new Point(125, 22);
             this.Temperature1Label.Name = "Temperature1Label";
             this.Temperature1Label.Size = new Size(90, 20);
-            this.Temperature1Label.TabIndex = 1;
             // 
             // lblH
             // 
             this.lblH.Location = new Point(10, 47);
             this.lblH.Name = "lblH";
             this.lblH.Size = new Size(110, 20);
-            this.lblH.TabIndex = 2;
             // 
             // Humidity1Label
             // 
             this.Humidity1Label.Location = new Point(125, 47);
             this.Humidity1Label.Name = "Humidity1Label";
             this.Humidity1Label.Size = new Size(90, 20);
-            this.Humidity1Label.TabIndex = 3;
             // 
             // lblT2
             // 
             this.lblT2.Location = new Point(10, 72);
             this.lblT2.Name = "lblT2";
             this.lblT2.Size = new Size(110, 20);
-            this.lblT2.TabIndex = 4;
             // 
             // Temperature2Label
             // 
             this.Temperature2Label.Location = new Point(125, 72);
             this.Temperature2Label.Name = "Temperature2Label";
             this.Temperature2Label.Size = new Size(90, 20);
-            this.Temperature2Label.TabIndex = 5;
             // 
             // lblH2
             // 
             this.lblH2.Location = new Point(10, 97);
             this.lblH2.Name = "lblH2";
             this.lblH2.Size = new Size(110, 20);
-            this.lblH2.TabIndex = 6;
             // 
             // Humidity2Label
             // 
             this.Humidity2Label.Location = new Point(125, 97);
             this.Humidity2Label.Name = "Humidity2Label";
             this.Humidity2Label.Size = new Size(90, 20);
-            this.Humidity2Label.TabIndex = 7;
             // 
             // labelWater
             // 
             this.labelWater.Location = new Point(240, 22);
             this.labelWater.Name = "labelWater";
             this.labelWater.Size = new Size(120, 20);
-            this.labelWater.TabIndex = 8;
             // 
             // pbManualBraroren
             // 
             this.pbManualBraroren.Location = new Point(460, 225);
             this.pbManualBraroren.Name = "pbManualBraroren";
             this.pbManualBraroren.Size = new Size(200, 80);
-            this.pbManualBraroren.TabIndex = 78;
             this.pbManualBraroren.Visible = false;
             // 
             // tcSettings
@@ -2511,7 +2385,6 @@ namespace EIO12S
             this.pbPelvevel2.Location = new Point(3, 510);
             this.pbPelvevel2.Name = "pbPelvevel2";
             this.pbPelvevel2.Size = new Size(200, 80);
-            this.pbPelvevel2.TabIndex = 1;
             this.pbPelvevel2.Visible = false;
             // 
             // tabPage1
@@ -2555,14 +2428,13 @@ namespace EIO12S
             this.label25.Location = new Point(20, 23);
             this.label25.Name = "label25";
             this.label25.Size = new Size(120, 20);
-            this.label25.TabIndex = 0;
             // 
             // txtNBN
             // 
             this.txtNBN.Location = new Point(150, 20);
             this.txtNBN.Name = "txtNBN";
             this.txtNBN.Size = new Size(200, 24);
-            this.txtNBN.TabIndex = 1;
+            this.txtNBN.TabIndex = 0;
             this.txtNBN.Multiline = false;
             // 
             // label26
@@ -2570,14 +2442,13 @@ namespace EIO12S
             this.label26.Location = new Point(20, 53);
             this.label26.Name = "label26";
             this.label26.Size = new Size(120, 20);
-            this.label26.TabIndex = 2;
             // 
             // chkDHCP
             // 
             this.chkDHCP.Location = new Point(150, 50);
             this.chkDHCP.Name = "chkDHCP";
             this.chkDHCP.Size = new Size(20, 22);
-            this.chkDHCP.TabIndex = 3;
+            this.chkDHCP.TabIndex = 1;
             this.chkDHCP.CheckedChanged += new EventHandler(this.chkDHCP_CheckedChanged);
             // 
             // label27
@@ -2585,14 +2456,13 @@ namespace EIO12S
             this.label27.Location = new Point(20, 83);
             this.label27.Name = "label27";
             this.label27.Size = new Size(120, 20);
-            this.label27.TabIndex = 4;
             // 
             // txtIPA
             // 
             this.txtIPA.Location = new Point(150, 80);
             this.txtIPA.Name = "txtIPA";
             this.txtIPA.Size = new Size(200, 24);
-            this.txtIPA.TabIndex = 5;
+            this.txtIPA.TabIndex = 2;
             this.txtIPA.Multiline = false;
             // 
             // label28
@@ -2600,14 +2470,13 @@ namespace EIO12S
             this.label28.Location = new Point(20, 113);
             this.label28.Name = "label28";
             this.label28.Size = new Size(120, 20);
-            this.label28.TabIndex = 6;
             // 
             // txtSM
             // 
             this.txtSM.Location = new Point(150, 110);
             this.txtSM.Name = "txtSM";
             this.txtSM.Size = new Size(200, 24);
-            this.txtSM.TabIndex = 7;
+            this.txtSM.TabIndex = 3;
             this.txtSM.Multiline = false;
             // 
             // label29
@@ -2615,14 +2484,13 @@ namespace EIO12S
             this.label29.Location = new Point(20, 143);
             this.label29.Name = "label29";
             this.label29.Size = new Size(120, 20);
-            this.label29.TabIndex = 8;
             // 
             // txtGW
             // 
             this.txtGW.Location = new Point(150, 140);
             this.txtGW.Name = "txtGW";
             this.txtGW.Size = new Size(200, 24);
-            this.txtGW.TabIndex = 9;
+            this.txtGW.TabIndex = 4;
             this.txtGW.Multiline = false;
             // 
             // label30
@@ -2630,14 +2498,13 @@ namespace EIO12S
             this.label30.Location = new Point(20, 173);
             this.label30.Name = "label30";
             this.label30.Size = new Size(120, 20);
-            this.label30.TabIndex = 10;
             // 
             // txtDNS
             // 
             this.txtDNS.Location = new Point(150, 170);
             this.txtDNS.Name = "txtDNS";
             this.txtDNS.Size = new Size(200, 24);
-            this.txtDNS.TabIndex = 11;
+            this.txtDNS.TabIndex = 5;
             this.txtDNS.Multiline = false;
             // 
             // label31
@@ -2645,14 +2512,13 @@ namespace EIO12S
             this.label31.Location = new Point(20, 203);
             this.label31.Name = "label31";
             this.label31.Size = new Size(120, 20);
-            this.label31.TabIndex = 12;
             // 
             // txtMAC
             // 
             this.txtMAC.Location = new Point(150, 200);
             this.txtMAC.Name = "txtMAC";
             this.txtMAC.Size = new Size(200, 24);
-            this.txtMAC.TabIndex = 13;
+            this.txtMAC.TabIndex = 6;
             this.txtMAC.Multiline = false;
             // 
             // btnGetNWS
@@ -2660,7 +2526,7 @@ namespace EIO12S
             this.btnGetNWS.Location = new Point(150, 240);
             this.btnGetNWS.Name = "btnGetNWS";
             this.btnGetNWS.Size = new Size(160, 28);
-            this.btnGetNWS.TabIndex = 14;
+            this.btnGetNWS.TabIndex = 7;
             this.btnGetNWS.Click += new EventHandler(this.btnGetNWS_Click);
             // 
             // btnSetNWS
@@ -2668,7 +2534,7 @@ namespace EIO12S
             this.btnSetNWS.Location = new Point(320, 240);
             this.btnSetNWS.Name = "btnSetNWS";
             this.btnSetNWS.Size = new Size(160, 28);
-            this.btnSetNWS.TabIndex = 15;
+            this.btnSetNWS.TabIndex = 8;
             this.btnSetNWS.Click += new EventHandler(this.btnSetNWS_Click);
             // 
             // label53
@@ -2676,14 +2542,12 @@ namespace EIO12S
             this.label53.Location = new Point(20, 23);
             this.label53.Name = "label53";
             this.label53.Size = new Size(120, 20);
-            this.label53.TabIndex = 0;
             // 
             // txtModel
             // 
             this.txtModel.Location = new Point(150, 23);
             this.txtModel.Name = "txtModel";
             this.txtModel.Size = new Size(80, 20);
-            this.txtModel.TabIndex = 1;
             this.txtModel.Text = "-";
             // 
             // txtVersion
@@ -2691,14 +2555,13 @@ namespace EIO12S
             this.txtVersion.Location = new Point(230, 23);
             this.txtVersion.Name = "txtVersion";
             this.txtVersion.Size = new Size(80, 20);
-            this.txtVersion.TabIndex = 2;
             // 
             // btnCheckHost
             // 
             this.btnCheckHost.Location = new Point(20, 55);
             this.btnCheckHost.Name = "btnCheckHost";
             this.btnCheckHost.Size = new Size(260, 28);
-            this.btnCheckHost.TabIndex = 3;
+            this.btnCheckHost.TabIndex = 0;
             this.btnCheckHost.Click += new EventHandler(this.btnCheckHost_Click);
             // 
             // btnUpdateFirmware
@@ -2706,7 +2569,7 @@ namespace EIO12S
             this.btnUpdateFirmware.Location = new Point(20, 90);
             this.btnUpdateFirmware.Name = "btnUpdateFirmware";
             this.btnUpdateFirmware.Size = new Size(260, 28);
-            this.btnUpdateFirmware.TabIndex = 4;
+            this.btnUpdateFirmware.TabIndex = 1;
             this.btnUpdateFirmware.Click += new EventHandler(this.btnUpdateFirmware_Click);
             // 
             // btnManualUpdate
@@ -2714,7 +2577,7 @@ namespace EIO12S
             this.btnManualUpdate.Location = new Point(20, 125);
             this.btnManualUpdate.Name = "btnManualUpdate";
             this.btnManualUpdate.Size = new Size(260, 28);
-            this.btnManualUpdate.TabIndex = 5;
+            this.btnManualUpdate.TabIndex = 2;
             this.btnManualUpdate.Click += new EventHandler(this.btnManualUpdate_Click);
             // 
             // lblStatus
@@ -2722,14 +2585,13 @@ namespace EIO12S
             this.lblStatus.Location = new Point(20, 165);
             this.lblStatus.Name = "lblStatus";
             this.lblStatus.Size = new Size(500, 22);
-            this.lblStatus.TabIndex = 6;
             // 
             // pbUpdate
             // 
             this.pbUpdate.Location = new Point(20, 195);
             this.pbUpdate.Name = "pbUpdate";
             this.pbUpdate.Size = new Size(500, 20);
-            this.pbUpdate.TabIndex = 7;
+            this.pbUpdate.TabIndex = 3;
             this.pbUpdate.Visible = false;
             // 
             // timer1
