@@ -585,6 +585,7 @@ namespace EIO12S
             this.tcOutputConfig.TabIndex = 0;
             this.tcOutputConfig.DrawMode = TabDrawMode.OwnerDrawFixed;
             this.tcOutputConfig.Multiline = true;
+            this.tcOutputConfig.SizeMode = TabSizeMode.FillToRight;
             this.tcOutputConfig.DrawItem += new DrawItemEventHandler(this.tcOutputConfig_DrawItem);
             // 
             // btnGet

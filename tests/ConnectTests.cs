@@ -33,6 +33,9 @@ public class ConnectTests
             Assert.Same(s.Get<TabPage>("tO5"), s.Get<ComboBox>("cbFunction", 4).Parent);
             Assert.Equal("Disabled", s.Get<TabPage>("tD1").Tag);
             Assert.False(s.Get<NumericUpDown>("dimInternal2").Visible);
+            s.Open("tOC");
+            TabControl tabs = s.Get<TabControl>("tcOutputConfig");
+            Assert.All(Enumerable.Range(0, tabs.TabCount).Select(tabs.GetTabRect), r => Assert.True(!r.IsEmpty && r.Left >= 0 && r.Right <= tabs.Width, r.ToString()));
         }
     }
 
