@@ -504,6 +504,7 @@ namespace EIO12S
             {
                 lblStatus.Text = languages.getPharase("wrongResponse", "Wrong Reponse");
                 lblStatus.BackColor = Color.Red;
+                return;
             }
 
             byte[] buf = new byte[1024];

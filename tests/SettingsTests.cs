@@ -1,7 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -109,6 +112,30 @@ public class SettingsTests : IDisposable
             s.Click("btnCheckHost");
             Assert.Equal("Firmware is up to date", s.Get<Label>("lblStatus").Text);
         }
+    }
+
+    [Fact]
+    public void AModuleThatDoesNotTellItsVersionGivesAWrongResponse()
+    {
+        // A module that tells its model at connect and then answers nothing, for 15 s.
+        TcpListener mute = new TcpListener(IPAddress.Loopback, 2222);
+        mute.Start();
+        new Thread(() =>
+        {
+            using (TcpClient module = mute.AcceptTcpClient())
+            {
+                module.GetStream().ReadByte();
+                module.GetStream().Write(Encoding.ASCII.GetBytes("\n\0EIO12S."), 0, 9);
+                Thread.Sleep(15000);
+            }
+        }) { IsBackground = true }.Start();
+        using (Session s = new Session(listening: false))
+        {
+            s.Connect();
+            s.Open("tabPage2", "tS");
+            Assert.Equal("Wrong Reponse", s.Get<Label>("lblStatus").Text);
+        }
+        mute.Stop();
     }
 
     [Fact]
