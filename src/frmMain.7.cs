@@ -660,7 +660,7 @@ namespace EIO12S
                 lblStatus.Refresh();
 
                 FileStream myFile = new FileStream("c:\\d.tmp", FileMode.Create);
-                StreamWriter SW = new StreamWriter(myFile);
+                StreamWriter SW = new StreamWriter(myFile, System.Text.Encoding.GetEncoding(1252));
 
                 SW.Write(firmwareBinary);
                 SW.Flush();

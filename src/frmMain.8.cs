@@ -311,7 +311,7 @@ namespace EIO12S
         /// </summary>
         private void updateFirmwareFromFile(string file)
         {
-            manualFirmware = File.ReadAllText(file);
+            manualFirmware = File.ReadAllText(file, Encoding.GetEncoding(1252));
             btnUpdateFirmware_Click(btnManualUpdate, EventArgs.Empty);
             manualFirmware = null;
         }

@@ -27,18 +27,19 @@ public class SettingsTests : IDisposable
         Directory.Delete(folder, true);
     }
 
-    void Serve(string newest, string image = "")
+    void Serve(string newest, byte[] image = null)
     {
         File.WriteAllText(Path.Combine(folder, "isServerUp.txt"), "OK");
         File.WriteAllText(Path.Combine(folder, "eio12s.txt"), newest);
-        File.WriteAllText(Path.Combine(folder, "eio12s.bin"), image);
+        File.WriteAllBytes(Path.Combine(folder, "eio12s.bin"), image ?? new byte[0]);
         server.Start();
     }
 
-    /// <summary>An image of several TFTP blocks whose first line names its version.</summary>
-    static string Image(string version)
+    /// <summary>An image of several TFTP blocks whose first line names its version, with every byte above 127.</summary>
+    static byte[] Image(string version)
     {
-        return version + "\n" + string.Concat(Enumerable.Range(0, 60).Select(i => ":10" + i.ToString("X4") + "00" + new string('A', 32) + "\n"));
+        return Encoding.ASCII.GetBytes(version + "\n" + string.Concat(Enumerable.Range(0, 60).Select(i => ":10" + i.ToString("X4") + "00" + new string('A', 32) + "\n")))
+            .Concat(Enumerable.Range(128, 128).Select(b => (byte)b)).ToArray();
     }
 
     static Session OnFirmwarePage()
@@ -146,7 +147,7 @@ public class SettingsTests : IDisposable
         {
             s.Click("btnUpdateFirmware");
             Assert.Equal(new[] { "Firmware Updated Succesfully" + Environment.NewLine + "Please reconnet to module" }, s.Messages);
-            Assert.Equal(Image("EIO12S.1.21"), Encoding.ASCII.GetString(s.Module.Image));
+            Assert.Equal(Image("EIO12S.1.21"), s.Module.Image);
             s.Connect();
             s.Open("tS");
             Assert.Equal(".1.21", s.Get<Label>("txtVersion").Text);
@@ -158,12 +159,13 @@ public class SettingsTests : IDisposable
     public void AnUpdateFromAFileTakesTheSamePath()
     {
         string file = Path.Combine(folder, "image.txt");
-        File.WriteAllText(file, Image("EIO12S.1.22"));
+        File.WriteAllBytes(file, Image("EIO12S.1.22"));
         using (Session s = OnFirmwarePage())
         {
             s.Call("updateFirmwareFromFile", file);
             Assert.StartsWith("Firmware Updated Succesfully", s.Messages.Last());
             Assert.Equal("1.22", s.Module.Version);
+            Assert.Equal(Image("EIO12S.1.22"), s.Module.Image);
             Assert.False(File.Exists("c:\\d.tmp"));
         }
     }
