@@ -327,8 +327,15 @@ namespace EIO12S
                 this.lblWarning.Text = "Please Connect to an EIO Module";
                 this.pbOK.Visible = false;
                 this.pbKO.Visible = true;
-                this.TcpClient.Client.Shutdown(SocketShutdown.Both);
-                this.TcpClient.Client.Disconnect(false);
+                try
+                {
+                    this.TcpClient.Client.Shutdown(SocketShutdown.Both);
+                    this.TcpClient.Client.Disconnect(false);
+                }
+                catch (SocketException)
+                {
+                    // A module that has gone away leaves no connection to shut down.
+                }
                 this.TcpClient.Close();
                 this.TcpClient.Client.Dispose();
                 // Only the tabs that need a module are left for Home. Any other tab stays

@@ -32,6 +32,19 @@ public class ManualPanelTests
     }
 
     [Fact]
+    public void AModuleThatGoesAwayIsReportedAndDisconnected()
+    {
+        using (Session s = OnManualPanel())
+        {
+            s.Module.Stop();
+            Assert.True(s.Until(() => s.Get<Button>("btnConnect").Text == "Connect"));
+            s.Wait(1.5);
+            Assert.Equal("Host Unreachable", s.Get<Label>("lblStatus").Text);
+            Assert.Same(s.Get<TabPage>("tHome"), s.Get<TabControl>("tabControl1").SelectedTab);
+        }
+    }
+
+    [Fact]
     public void AnInputTurnedOnAtTheModuleShowsOn()
     {
         using (Session s = OnManualPanel())
