@@ -316,7 +316,7 @@ namespace EIO12S
                     lblStatus.Text = languages.getPharase("hostUnreachable", "Host Unreachable");
                     lblStatus.BackColor = Color.Red;
                     btnConnect_Click(null, null);
-                    break;
+                    throw;
                 }
 
                 DateTime start = DateTime.Now;

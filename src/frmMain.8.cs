@@ -144,7 +144,14 @@ namespace EIO12S
             if (tabControl1.SelectedTab != tMP || TcpClient.Available > 0)
                 return;
             data[0] = (byte)CMD.GET_STATUS;
-            sendTCP(ref data, 1, 48);
+            try
+            {
+                sendTCP(ref data, 1, 48);
+            }
+            catch
+            {
+                // sendTCP has shown the lost module and disconnected; the poll ends here.
+            }
         }
 
         private void tmrSendWrite_Tick(object sender, EventArgs e)
@@ -159,7 +166,13 @@ namespace EIO12S
             if (tabControl1.SelectedTab != tMP || TcpClient.Available > 0)
                 return;
             data[0] = (byte)CMD.GET_SENSOR;
-            sendTCP(ref data, 1, 8);
+            try
+            {
+                sendTCP(ref data, 1, 8);
+            }
+            catch
+            {
+            }
         }
         #endregion
 
@@ -169,7 +182,13 @@ namespace EIO12S
             if (tabControl1.SelectedTab != tOC || tcOutputConfig.SelectedTab != tD1 || TcpClient.Available > 0)
                 return;
             data[0] = (byte)CMD.GET_INTERNAL_DIMMER;
-            sendTCP(ref data, 1, 4);
+            try
+            {
+                sendTCP(ref data, 1, 4);
+            }
+            catch
+            {
+            }
         }
 
         private void btnSetDimMode_Click(object sender, EventArgs e)
@@ -197,7 +216,13 @@ namespace EIO12S
             if (!tmrCheckIntDimVal.Enabled || TcpClient.Available > 0)
                 return;
             data[0] = (byte)CMD.GET_DIMMER;
-            sendTCP(ref data, 1, 16);
+            try
+            {
+                sendTCP(ref data, 1, 16);
+            }
+            catch
+            {
+            }
         }
 
         private void cbDimConfig_SelectedIndexChanged(object sender, EventArgs e)
@@ -215,8 +240,14 @@ namespace EIO12S
             byte[] config = { (byte)CMD.SET_INTERNAL_DIMMER_CONFIG,
                 (byte)(cbRelSpeed.SelectedIndex | cbSpecialSeq.SelectedIndex << 4 | cbDoublePress.SelectedIndex << 5),
                 (byte)(cbUpSpeed.SelectedIndex | cbDownSpeed.SelectedIndex << 4) };
-            sendTCP(ref config, 3, 1);
-            lblSavedtoProduct.Visible = true;
+            try
+            {
+                sendTCP(ref config, 3, 1);
+                lblSavedtoProduct.Visible = true;
+            }
+            catch
+            {
+            }
         }
 
         private void btnSetHoursCounter_Click(object sender, EventArgs e)

@@ -156,6 +156,20 @@ public class SettingsTests : IDisposable
     }
 
     [Fact]
+    public void AnUpdateForAModuleThatHasGoneAwayStopsAtTheHostUnreachable()
+    {
+        Serve("EIO12S.1.21", Image("EIO12S.1.21"));
+        using (Session s = OnFirmwarePage())
+        {
+            s.Module.Stop();
+            s.Click("btnUpdateFirmware");
+            Assert.Empty(s.Messages);
+            Assert.Equal("Host Unreachable", s.Get<Label>("lblStatus").Text);
+            Assert.Same(s.Get<TabPage>("tHome"), s.Get<TabControl>("tabControl1").SelectedTab);
+        }
+    }
+
+    [Fact]
     public void AnUpdateFromAFileTakesTheSamePath()
     {
         string file = Path.Combine(folder, "image.txt");
