@@ -626,9 +626,7 @@ namespace EIO12S // PROJECT NAME
 
             cbCtrlPolA[i].BackColor = Color.WhiteSmoke;
 
-            // This is subscribed to Click, not SelectedIndexChanged. A change made by keyboard, or
-            // by setting SelectedIndex in code, does not call this handler.
-            cbCtrlPolA[i].Click += new EventHandler(cbCtrlPolA_SelectedIndexChanged);
+            cbCtrlPolA[i].SelectedIndexChanged += new EventHandler(cbCtrlPolA_SelectedIndexChanged);
 
             tcOutputConfig.TabPages[2 + i].Controls.Add(cbCtrlPolA[i]);
 
@@ -658,8 +656,7 @@ namespace EIO12S // PROJECT NAME
 
             cbCtrlPolB[i].BackColor = Color.WhiteSmoke;
 
-            // As with box A, only Click is subscribed.
-            cbCtrlPolB[i].Click += new EventHandler(cbCtrlPolB_SelectedIndexChanged);
+            cbCtrlPolB[i].SelectedIndexChanged += new EventHandler(cbCtrlPolB_SelectedIndexChanged);
 
             tcOutputConfig.TabPages[2 + i].Controls.Add(cbCtrlPolB[i]);
 
