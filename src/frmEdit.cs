@@ -186,6 +186,7 @@ namespace EIO12S
                 // The empty text always gets just "[", whatever the last-selection argument is.
                 fillCombo(ref c, ref t, "&");
             }
+            t.ReadOnly = true;
         }
 
         private void btnAdd_Click(object sender, EventArgs e)

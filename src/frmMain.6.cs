@@ -144,7 +144,7 @@ namespace EIO12S
                 ProcessStartInfo startInfo = new ProcessStartInfo("cmd", "/c " + command);
                 startInfo.RedirectStandardOutput = true;
                 startInfo.Verb = "runas";
-                startInfo.UseShellExecute = true;
+                startInfo.UseShellExecute = false;
                 startInfo.CreateNoWindow = true;
                 System.Diagnostics.Process process = new System.Diagnostics.Process()
                 {
@@ -261,6 +261,7 @@ namespace EIO12S
                                 // An unknown model returns before the caption changes, so the form
                                 // stays in its disconnected state.
                                 default:
+                                    this.TcpClient.Close();
                                     this.btnConnect.Text = this.languages.getPharase("connect", "Connect");
                                     this.lblWarning.Text = this.languages.getPharase("unknownModule", "Unknown Module");
                                     this.pbOK.Visible = false;
@@ -307,6 +308,7 @@ namespace EIO12S
                         }
                         else
                         {
+                            this.TcpClient.Close();
                             this.lblWarning.Text = this.languages.getPharase("connectionFailed", "Connection Failed");
                             this.pbOK.Visible = false;
                             this.pbKO.Visible = true;
@@ -512,6 +514,7 @@ namespace EIO12S
                 // "&": just "[".
                 this.fillCombo(ref c, ref t, "&");
             }
+            t.ReadOnly = true;
         }
 
         private void setTextColor(Color c)

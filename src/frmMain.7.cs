@@ -385,6 +385,7 @@ namespace EIO12S
             catch
             {
                 MessageBox.Show(languages.getPharase("oneOrMoreWrongIP", "One or more wrong IP Address!"));
+                return;
             }
 
             if (txtMAC.Visible)
@@ -404,6 +405,7 @@ namespace EIO12S
                 catch
                 {
                     MessageBox.Show(languages.getPharase("wrongMac", "Wrong MAC Address!"));
+                    return;
                 }
             }
 
@@ -616,10 +618,10 @@ namespace EIO12S
             try
             {
                 reply = pingSender.Send(txtIP.Text.Trim(), timeout, buffer, options);
-                if (reply.Status.ToString() == "TimedOut")
+                if (reply.Status != IPStatus.Success)
                 {
                     lblStatus.Text = languages.getPharase("hostUnreachable", "Host Unreachable");
-                    lblStatus.BackColor = Color.LimeGreen;
+                    lblStatus.BackColor = Color.Red;
                     btnUpdateFirmware.Enabled = true;
                     return;
                 }
@@ -629,7 +631,7 @@ namespace EIO12S
             catch
             {
                 lblStatus.Text = languages.getPharase("hostUnreachable", "Host Unreachable");
-                lblStatus.BackColor = Color.LimeGreen;
+                lblStatus.BackColor = Color.Red;
                 btnUpdateFirmware.Enabled = true;
                 return;
             }
@@ -723,13 +725,13 @@ namespace EIO12S
                     Application.DoEvents();
 
                 diffResult = DateTime.Now - start;
-                if (diffResult.Seconds > 5 && diffResult.Seconds < 15)
+                if (diffResult.TotalSeconds > 5 && diffResult.TotalSeconds < 15)
                 {
                     lblStatus.Text = languages.getPharase("done", "Done");
                     lblStatus.BackColor = Color.LimeGreen;
                     MessageBox.Show(languages.getPharase("firwareUpdated", "Firmware Updated Succesfully") + Environment.NewLine + languages.getPharase("pleaseReconnectToModule", "Please reconnet to module"));
                 }
-                else if (diffResult.Seconds >= 15)
+                else if (diffResult.TotalSeconds >= 15)
                 {
                     lblStatus.Text = languages.getPharase("failed", "Failed");
                     lblStatus.BackColor = Color.Red;
