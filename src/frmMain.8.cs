@@ -143,14 +143,22 @@ namespace EIO12S
             // polls wait while a reply is still unread, since sendTCP would discard it.
             if (tabControl1.SelectedTab != tMP || TcpClient.Available > 0)
                 return;
-            data[0] = (byte)CMD.GET_STATUS;
+            poll(CMD.GET_STATUS, 48);
+        }
+
+        /// <summary>
+        /// Sends one poll request. A failed send has already been shown and disconnected by
+        /// sendTCP, so the poll ends there.
+        /// </summary>
+        private void poll(CMD command, byte rxLen)
+        {
+            data[0] = (byte)command;
             try
             {
-                sendTCP(ref data, 1, 48);
+                sendTCP(ref data, 1, rxLen);
             }
             catch
             {
-                // sendTCP has shown the lost module and disconnected; the poll ends here.
             }
         }
 
@@ -165,14 +173,7 @@ namespace EIO12S
         {
             if (tabControl1.SelectedTab != tMP || TcpClient.Available > 0)
                 return;
-            data[0] = (byte)CMD.GET_SENSOR;
-            try
-            {
-                sendTCP(ref data, 1, 8);
-            }
-            catch
-            {
-            }
+            poll(CMD.GET_SENSOR, 8);
         }
         #endregion
 
@@ -181,14 +182,7 @@ namespace EIO12S
         {
             if (tabControl1.SelectedTab != tOC || tcOutputConfig.SelectedTab != tD1 || TcpClient.Available > 0)
                 return;
-            data[0] = (byte)CMD.GET_INTERNAL_DIMMER;
-            try
-            {
-                sendTCP(ref data, 1, 4);
-            }
-            catch
-            {
-            }
+            poll(CMD.GET_INTERNAL_DIMMER, 4);
         }
 
         private void btnSetDimMode_Click(object sender, EventArgs e)
@@ -215,14 +209,7 @@ namespace EIO12S
             tmrCheckIntDimVal.Enabled = tabControl1.SelectedTab == tOC;
             if (!tmrCheckIntDimVal.Enabled || TcpClient.Available > 0)
                 return;
-            data[0] = (byte)CMD.GET_DIMMER;
-            try
-            {
-                sendTCP(ref data, 1, 16);
-            }
-            catch
-            {
-            }
+            poll(CMD.GET_DIMMER, 16);
         }
 
         private void cbDimConfig_SelectedIndexChanged(object sender, EventArgs e)
