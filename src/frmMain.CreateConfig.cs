@@ -81,7 +81,7 @@ namespace EIO12S // PROJECT NAME
                 lblPlsConfigure[i].Text = languages.getPharase("configurePort", "Please configure the output");
 
                 // This label spans x 160 to 460, the same band as the summary cells from
-                // SlotLabel1 (x 160) to authSF (which ends at x 455). When shown, it and those
+                // lblGVLine1 (x 160) to authSF (which ends at x 455). When shown, it and those
                 // cells occupy the same area.
                 lblPlsConfigure[i].Location = new Point(160, 63 + (i * 30));
 
@@ -171,18 +171,18 @@ namespace EIO12S // PROJECT NAME
             // page.
             cbFunction[i].BringToFront();
 
-            LogicLabel1[i] = new Label();
+            lblLine1[i] = new Label();
 
             // This is a 200 × 1 black label used as a horizontal rule, hidden at creation.
-            LogicLabel1[i].Location = new Point(58, 60);
+            lblLine1[i].Location = new Point(58, 60);
 
-            LogicLabel1[i].Size = new Size(200, 1);
+            lblLine1[i].Size = new Size(200, 1);
 
-            LogicLabel1[i].BackColor = Color.Black;
+            lblLine1[i].BackColor = Color.Black;
 
-            LogicLabel1[i].Visible = false;
+            lblLine1[i].Visible = false;
 
-            tcOutputConfig.TabPages[2 + i].Controls.Add(LogicLabel1[i]);
+            tcOutputConfig.TabPages[2 + i].Controls.Add(lblLine1[i]);
 
             #endregion
 
@@ -325,17 +325,17 @@ namespace EIO12S // PROJECT NAME
 
             // Line
 
-            LogicLabel2[i] = new Label();
+            lblLine2[i] = new Label();
 
-            LogicLabel2[i].Location = new Point(58, 130);
+            lblLine2[i].Location = new Point(58, 130);
 
-            LogicLabel2[i].Size = new Size(200, 1);
+            lblLine2[i].Size = new Size(200, 1);
 
-            LogicLabel2[i].BackColor = Color.Black;
+            lblLine2[i].BackColor = Color.Black;
 
-            LogicLabel2[i].Visible = false;
+            lblLine2[i].Visible = false;
 
-            tcOutputConfig.TabPages[2 + i].Controls.Add(LogicLabel2[i]);
+            tcOutputConfig.TabPages[2 + i].Controls.Add(lblLine2[i]);
 
             // -----------------------------------------------------------------
             // CONTROL TYPE
@@ -433,34 +433,34 @@ namespace EIO12S // PROJECT NAME
 
             // Line
 
-            LogicLabel3[i] = new Label();
+            lblLine3[i] = new Label();
 
-            LogicLabel3[i].Location = new Point(58, 165);
+            lblLine3[i].Location = new Point(58, 165);
 
-            LogicLabel3[i].Size = new Size(200, 1);
+            lblLine3[i].Size = new Size(200, 1);
 
-            LogicLabel3[i].BackColor = Color.Black;
+            lblLine3[i].BackColor = Color.Black;
 
-            LogicLabel3[i].Visible = false;
+            lblLine3[i].Visible = false;
 
-            tcOutputConfig.TabPages[2 + i].Controls.Add(LogicLabel3[i]);
+            tcOutputConfig.TabPages[2 + i].Controls.Add(lblLine3[i]);
 
-            AuxLabel3[i] = new Label();
+            lblAnd3[i] = new Label();
 
-            AuxLabel3[i].Font = new System.Drawing.Font("Calibri", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
+            lblAnd3[i].Font = new System.Drawing.Font("Calibri", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
 
             // Mnemonic processing is on for this label, so "&&" is drawn as a single "&".
-            AuxLabel3[i].Text = "&&";
+            lblAnd3[i].Text = "&&";
 
-            AuxLabel3[i].Location = new Point(135, 155);
+            lblAnd3[i].Location = new Point(135, 155);
 
-            AuxLabel3[i].Size = new Size(20, 20);
+            lblAnd3[i].Size = new Size(20, 20);
 
-            AuxLabel3[i].Visible = false;
+            lblAnd3[i].Visible = false;
 
-            tcOutputConfig.TabPages[2 + i].Controls.Add(AuxLabel3[i]);
+            tcOutputConfig.TabPages[2 + i].Controls.Add(lblAnd3[i]);
 
-            AuxLabel3[i].BringToFront();
+            lblAnd3[i].BringToFront();
 
             // ----------------------------------------------------
             // CONTROL SELECTION
@@ -566,7 +566,7 @@ namespace EIO12S // PROJECT NAME
             lblRule[i].Tag = i;
 
 
-            lblRule[i].Click += new EventHandler(lblRule_SelectedIndexChanged);
+            lblRule[i].Click += new EventHandler(lblRule_Click);
 
             tcOutputConfig.TabPages[2 + i].Controls.Add(lblRule[i]);
 
@@ -575,17 +575,17 @@ namespace EIO12S // PROJECT NAME
             //-------------------------------------------------------
 
             // Line
-            LogicLabel4[i] = new Label();
+            lblLine4[i] = new Label();
 
-            LogicLabel4[i].Location = new Point(58, 200);
+            lblLine4[i].Location = new Point(58, 200);
 
-            LogicLabel4[i].Size = new Size(200, 1);
+            lblLine4[i].Size = new Size(200, 1);
 
-            LogicLabel4[i].BackColor = Color.Black;
+            lblLine4[i].BackColor = Color.Black;
 
-            LogicLabel4[i].Visible = false;
+            lblLine4[i].Visible = false;
 
-            tcOutputConfig.TabPages[2 + i].Controls.Add(LogicLabel4[i]);
+            tcOutputConfig.TabPages[2 + i].Controls.Add(lblLine4[i]);
 
             // -----------------------------------------------------------------
             // CONTROL POLARITY
@@ -686,7 +686,7 @@ namespace EIO12S // PROJECT NAME
 
             lblDimWarning[i].Tag = i;
 
-            lblDimWarning[i].Click += new EventHandler(lblRule_SelectedIndexChanged);
+            lblDimWarning[i].Click += new EventHandler(lblRule_Click);
 
             tcOutputConfig.TabPages[2 + i].Controls.Add(lblDimWarning[i]);
 
@@ -694,34 +694,34 @@ namespace EIO12S // PROJECT NAME
 
             // Line
 
-            LogicLabel5[i] = new Label();
+            lblLine5[i] = new Label();
 
-            LogicLabel5[i].Location = new Point(58, 270);
+            lblLine5[i].Location = new Point(58, 270);
 
-            LogicLabel5[i].Size = new Size(200, 1);
+            lblLine5[i].Size = new Size(200, 1);
 
-            LogicLabel5[i].BackColor = Color.Black;
+            lblLine5[i].BackColor = Color.Black;
 
-            LogicLabel5[i].Visible = false;
+            lblLine5[i].Visible = false;
 
-            tcOutputConfig.TabPages[2 + i].Controls.Add(LogicLabel5[i]);
+            tcOutputConfig.TabPages[2 + i].Controls.Add(lblLine5[i]);
 
-            AuxLabel5[i] = new Label();
+            lblAnd5[i] = new Label();
 
-            AuxLabel5[i].Font = new System.Drawing.Font("Calibri", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
+            lblAnd5[i].Font = new System.Drawing.Font("Calibri", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
 
-            // As with AuxLabel3, "&&" is drawn as a single "&".
-            AuxLabel5[i].Text = "&&";
+            // As with lblAnd3, "&&" is drawn as a single "&".
+            lblAnd5[i].Text = "&&";
 
-            AuxLabel5[i].Location = new Point(135, 260);
+            lblAnd5[i].Location = new Point(135, 260);
 
-            AuxLabel5[i].Size = new Size(20, 20);
+            lblAnd5[i].Size = new Size(20, 20);
 
-            AuxLabel5[i].Visible = false;
+            lblAnd5[i].Visible = false;
 
-            tcOutputConfig.TabPages[2 + i].Controls.Add(AuxLabel5[i]);
+            tcOutputConfig.TabPages[2 + i].Controls.Add(lblAnd5[i]);
 
-            AuxLabel5[i].BringToFront();
+            lblAnd5[i].BringToFront();
 
             // delay for shutter being only or extension possible
             lblPre[i] = new Label();
@@ -1202,17 +1202,17 @@ namespace EIO12S // PROJECT NAME
             cbMRPol[i].BringToFront();
 
             // Line
-            LogicLabel6[i] = new Label();
+            lblLine6[i] = new Label();
 
-            // Unlike LogicLabel1 to 5, this separator is left visible. It divides the OFF block
+            // Unlike lblLine1 to 5, this separator is left visible. It divides the OFF block
             // from the Previous Value block at y 173.
-            LogicLabel6[i].Location = new Point(508, 173);
+            lblLine6[i].Location = new Point(508, 173);
 
-            LogicLabel6[i].Size = new Size(200, 1);
+            lblLine6[i].Size = new Size(200, 1);
 
-            LogicLabel6[i].BackColor = Color.Black;
+            lblLine6[i].BackColor = Color.Black;
 
-            tcOutputConfig.TabPages[2 + i].Controls.Add(LogicLabel6[i]);
+            tcOutputConfig.TabPages[2 + i].Controls.Add(lblLine6[i]);
 
             #endregion
 
@@ -1362,17 +1362,17 @@ namespace EIO12S // PROJECT NAME
 
             // Line
 
-            LogicLabel7[i] = new Label();
+            lblLine7[i] = new Label();
 
             // This separator, also visible, divides the Previous Value block from the ON block at
             // y 321.
-            LogicLabel7[i].Location = new Point(508, 321);
+            lblLine7[i].Location = new Point(508, 321);
 
-            LogicLabel7[i].Size = new Size(200, 1);
+            lblLine7[i].Size = new Size(200, 1);
 
-            LogicLabel7[i].BackColor = Color.Black;
+            lblLine7[i].BackColor = Color.Black;
 
-            tcOutputConfig.TabPages[2 + i].Controls.Add(LogicLabel7[i]);
+            tcOutputConfig.TabPages[2 + i].Controls.Add(lblLine7[i]);
 
             #endregion
 
@@ -1517,18 +1517,18 @@ namespace EIO12S // PROJECT NAME
 
             #region Summary
             // LINE 
-            SlotLabel1[i] = new Label();
+            lblGVLine1[i] = new Label();
 
             // Each overview column starts with a 1 px black rule, followed 5 px later by a 50 px
             // cell, repeating every 60 px. The rules fall at x 160, 220, 280, 340, 400 and 460,
             // and then 575.
-            SlotLabel1[i].Location = new Point(160, 63 + (i * 30));
+            lblGVLine1[i].Location = new Point(160, 63 + (i * 30));
 
-            SlotLabel1[i].Size = new Size(1, 20);
+            lblGVLine1[i].Size = new Size(1, 20);
 
-            SlotLabel1[i].BackColor = Color.Black;
+            lblGVLine1[i].BackColor = Color.Black;
 
-            tcOutputConfig.TabPages[0].Controls.Add(SlotLabel1[i]);
+            tcOutputConfig.TabPages[0].Controls.Add(lblGVLine1[i]);
 
             //******************************************************//
             // Output Control
@@ -1552,17 +1552,17 @@ namespace EIO12S // PROJECT NAME
 
             // LINE 
 
-            SlotLabel2[i] = new Label();
+            lblGVLine2[i] = new Label();
 
-            SlotLabel2[i].Location = new Point(220, 63 + (i * 30));
+            lblGVLine2[i].Location = new Point(220, 63 + (i * 30));
 
-            SlotLabel2[i].Size = new Size(1, 20);
+            lblGVLine2[i].Size = new Size(1, 20);
 
-            SlotLabel2[i].BackColor = Color.Black;
+            lblGVLine2[i].BackColor = Color.Black;
 
-            tcOutputConfig.TabPages[0].Controls.Add(SlotLabel2[i]);
+            tcOutputConfig.TabPages[0].Controls.Add(lblGVLine2[i]);
 
-            SlotLabel2[i].SendToBack();
+            lblGVLine2[i].SendToBack();
 
             ControlLabel2[i] = new Label();
 
@@ -1586,17 +1586,17 @@ namespace EIO12S // PROJECT NAME
 
             // LINE 
 
-            SlotLabel3[i] = new Label();
+            lblGVLine3[i] = new Label();
 
-            SlotLabel3[i].Location = new Point(280, 63 + (i * 30));
+            lblGVLine3[i].Location = new Point(280, 63 + (i * 30));
 
-            SlotLabel3[i].Size = new Size(1, 20);
+            lblGVLine3[i].Size = new Size(1, 20);
 
-            SlotLabel3[i].BackColor = Color.Black;
+            lblGVLine3[i].BackColor = Color.Black;
 
-            tcOutputConfig.TabPages[0].Controls.Add(SlotLabel3[i]);
+            tcOutputConfig.TabPages[0].Controls.Add(lblGVLine3[i]);
 
-            SlotLabel3[i].SendToBack();
+            lblGVLine3[i].SendToBack();
 
             authRF[i] = new Label();
 
@@ -1620,17 +1620,17 @@ namespace EIO12S // PROJECT NAME
 
             // LINE 
 
-            SlotLabel4[i] = new Label();
+            lblGVLine4[i] = new Label();
 
-            SlotLabel4[i].Location = new Point(340, 63 + (i * 30));
+            lblGVLine4[i].Location = new Point(340, 63 + (i * 30));
 
-            SlotLabel4[i].Size = new Size(1, 20);
+            lblGVLine4[i].Size = new Size(1, 20);
 
-            SlotLabel4[i].BackColor = Color.Black;
+            lblGVLine4[i].BackColor = Color.Black;
 
-            tcOutputConfig.TabPages[0].Controls.Add(SlotLabel4[i]);
+            tcOutputConfig.TabPages[0].Controls.Add(lblGVLine4[i]);
 
-            SlotLabel4[i].SendToBack();
+            lblGVLine4[i].SendToBack();
 
             authMF[i] = new Label();
 
@@ -1655,17 +1655,17 @@ namespace EIO12S // PROJECT NAME
 
             // LINE 
 
-            SlotLabel5[i] = new Label();
+            lblGVLine5[i] = new Label();
 
-            SlotLabel5[i].Location = new Point(400, 63 + (i * 30));
+            lblGVLine5[i].Location = new Point(400, 63 + (i * 30));
 
-            SlotLabel5[i].Size = new Size(1, 20);
+            lblGVLine5[i].Size = new Size(1, 20);
 
-            SlotLabel5[i].BackColor = Color.Black;
+            lblGVLine5[i].BackColor = Color.Black;
 
-            tcOutputConfig.TabPages[0].Controls.Add(SlotLabel5[i]);
+            tcOutputConfig.TabPages[0].Controls.Add(lblGVLine5[i]);
 
-            SlotLabel5[i].SendToBack();
+            lblGVLine5[i].SendToBack();
 
             authSF[i] = new Label();
 
@@ -1687,17 +1687,17 @@ namespace EIO12S // PROJECT NAME
             // TIM TIMER
             //******************************************************//
 
-            SlotLabel6[i] = new Label();
+            lblGVLine6[i] = new Label();
 
-            SlotLabel6[i].Location = new Point(460, 63 + (i * 30));
+            lblGVLine6[i].Location = new Point(460, 63 + (i * 30));
 
-            SlotLabel6[i].Size = new Size(1, 20);
+            lblGVLine6[i].Size = new Size(1, 20);
 
-            SlotLabel6[i].BackColor = Color.Black;
+            lblGVLine6[i].BackColor = Color.Black;
 
-            tcOutputConfig.TabPages[0].Controls.Add(SlotLabel6[i]);
+            tcOutputConfig.TabPages[0].Controls.Add(lblGVLine6[i]);
 
-            SlotLabel6[i].SendToBack();
+            lblGVLine6[i].SendToBack();
 
             TimerLabel1[i] = new Label();
 
@@ -1737,17 +1737,17 @@ namespace EIO12S // PROJECT NAME
             // LOGIC
             //******************************************************//
 
-            SlotLabel7[i] = new Label();
+            lblGVLine7[i] = new Label();
 
-            SlotLabel7[i].Location = new Point(575, 63 + (i * 30));
+            lblGVLine7[i].Location = new Point(575, 63 + (i * 30));
 
-            SlotLabel7[i].Size = new Size(1, 20);
+            lblGVLine7[i].Size = new Size(1, 20);
 
-            SlotLabel7[i].BackColor = Color.Black;
+            lblGVLine7[i].BackColor = Color.Black;
 
-            tcOutputConfig.TabPages[0].Controls.Add(SlotLabel7[i]);
+            tcOutputConfig.TabPages[0].Controls.Add(lblGVLine7[i]);
 
-            SlotLabel7[i].SendToBack();
+            lblGVLine7[i].SendToBack();
 
             logic[i] = new Label();
 

@@ -447,10 +447,10 @@ namespace EIO12S
             DownloadRequest.Timeout = 10000;
             DownloadRequest.UserAgent = "Code Sample Web Client";
 
-            HttpWebResponse EighthMileResponse;
+            HttpWebResponse DownloadResponse;
             try
             {
-                EighthMileResponse = (HttpWebResponse)DownloadRequest.GetResponse();
+                DownloadResponse = (HttpWebResponse)DownloadRequest.GetResponse();
             }
             catch
             {
@@ -458,11 +458,11 @@ namespace EIO12S
             }
 
             System.Text.Encoding enc = System.Text.Encoding.GetEncoding(1252);
-            StreamReader Reader = new StreamReader(EighthMileResponse.GetResponseStream(), enc);
+            StreamReader Reader = new StreamReader(DownloadResponse.GetResponseStream(), enc);
 
             content = Reader.ReadToEnd();
 
-            EighthMileResponse.Close();
+            DownloadResponse.Close();
             Reader.Close();
 
             return 0;

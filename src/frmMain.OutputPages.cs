@@ -7,7 +7,7 @@ namespace EIO12S
 {
     public partial class frmMain : Form
     {
-        private void lblRule_SelectedIndexChanged(object sender, EventArgs e)
+        private void lblRule_Click(object sender, EventArgs e)
         {
             // Ignored while the form is being populated.
             if (isInitilializing == true)
@@ -136,8 +136,8 @@ namespace EIO12S
 
         private void showHideMMS(int i, bool v)
         {
-            LogicLabel6[i].Visible = v;
-            LogicLabel7[i].Visible = v;
+            lblLine6[i].Visible = v;
+            lblLine7[i].Visible = v;
             lblMM[i].Visible = v;
             lblMS[i].Visible = v;
             lblMSType[i].Visible = v;
@@ -507,13 +507,13 @@ namespace EIO12S
             tcOutputConfig.TabPages[2 + id].Tag = languages.getPharase("enabled", "Enabled");
             getDimCtrl(id).Visible = false;
 
-            LogicLabel1[id].Visible = false;
-            LogicLabel2[id].Visible = false;
-            LogicLabel3[id].Visible = false;
-            LogicLabel4[id].Visible = false;
-            LogicLabel5[id].Visible = false;
-            AuxLabel3[id].Visible = false;
-            AuxLabel5[id].Visible = false;
+            lblLine1[id].Visible = false;
+            lblLine2[id].Visible = false;
+            lblLine3[id].Visible = false;
+            lblLine4[id].Visible = false;
+            lblLine5[id].Visible = false;
+            lblAnd3[id].Visible = false;
+            lblAnd5[id].Visible = false;
             lblPreWarn[id].Visible = false;
             cbPreWarn[id].Visible = false;
             lblExtLimit[id].Visible = false;
@@ -555,8 +555,8 @@ namespace EIO12S
                     lblRule[id].Text = "";
                 }
 
-                LogicLabel1[id].Visible = true;
-                LogicLabel4[id].Visible = true;
+                lblLine1[id].Visible = true;
+                lblLine4[id].Visible = true;
             }
             else if (cbFunction[id].SelectedItem.ToString() == languages.getPharase("timer", "Timer"))
             {
@@ -596,8 +596,8 @@ namespace EIO12S
                 lblExtLimit[id].Visible = true;
                 cbExtLimit[id].Visible = true;
 
-                LogicLabel1[id].Visible = true;
-                LogicLabel4[id].Visible = true;
+                lblLine1[id].Visible = true;
+                lblLine4[id].Visible = true;
             }
             else if (cbFunction[id].SelectedItem.ToString() == languages.getPharase("toggle", "Toggle"))
             {
@@ -622,9 +622,9 @@ namespace EIO12S
                     lblRule[id].Text = "";
                 }
 
-                LogicLabel1[id].Visible = true;
-                LogicLabel2[id].Visible = true;
-                LogicLabel5[id].Visible = true;
+                lblLine1[id].Visible = true;
+                lblLine2[id].Visible = true;
+                lblLine5[id].Visible = true;
             }
             else if (cbFunction[id].SelectedItem.ToString() == languages.getPharase("shutter", "Shutter"))
             {
@@ -668,11 +668,11 @@ namespace EIO12S
                     lblRule[id].Text = "";
                 }
 
-                LogicLabel1[id].Visible = true;
-                LogicLabel2[id].Visible = true;
-                LogicLabel4[id].Visible = true;
-                LogicLabel5[id].Visible = true;
-                AuxLabel5[id].Visible = true;
+                lblLine1[id].Visible = true;
+                lblLine2[id].Visible = true;
+                lblLine4[id].Visible = true;
+                lblLine5[id].Visible = true;
+                lblAnd5[id].Visible = true;
                 lblCtrlType[id].Text = languages.getPharase("enablingCondition", "Enabling Condition");
 
             }
@@ -699,9 +699,9 @@ namespace EIO12S
                     lblRule[id].Text = "";
                 }
 
-                LogicLabel1[id].Visible = true;
-                LogicLabel3[id].Visible = true;
-                AuxLabel3[id].Visible = true;
+                lblLine1[id].Visible = true;
+                lblLine3[id].Visible = true;
+                lblAnd3[id].Visible = true;
                 lblCtrlType[id].Text = languages.getPharase("enablingCondition", "Enabling Condition");
             }
             else if (cbFunction[id].SelectedItem.ToString() == languages.getPharase("internalDimmer", "Internal Dimmer"))
@@ -738,9 +738,9 @@ namespace EIO12S
                 }
 
                 lblDimWarning[id].Visible = false;
-                LogicLabel1[id].Visible = true;
-                LogicLabel3[id].Visible = true;
-                AuxLabel3[id].Visible = true;
+                lblLine1[id].Visible = true;
+                lblLine3[id].Visible = true;
+                lblAnd3[id].Visible = true;
                 lblCtrlType[id].Text = languages.getPharase("enablingCondition", "Enabling Condition");
             }
 

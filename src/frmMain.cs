@@ -112,31 +112,31 @@ namespace EIO12S
         Label[] lblPreWarn = new Label[13];
         Label[] lblExtLimit = new Label[13];
 
-        Label[] SlotLabel1 = new Label[13];
+        Label[] lblGVLine1 = new Label[13];
         Label[] ControlLabel1 = new Label[13];
-        Label[] SlotLabel2 = new Label[13];
+        Label[] lblGVLine2 = new Label[13];
         Label[] ControlLabel2 = new Label[13];
-        Label[] SlotLabel3 = new Label[13];
+        Label[] lblGVLine3 = new Label[13];
         Label[] authRF = new Label[13];
-        Label[] SlotLabel4 = new Label[13];
+        Label[] lblGVLine4 = new Label[13];
         Label[] authMF = new Label[13];
-        Label[] SlotLabel5 = new Label[13];
+        Label[] lblGVLine5 = new Label[13];
         Label[] authSF = new Label[13];
-        Label[] SlotLabel6 = new Label[13];
+        Label[] lblGVLine6 = new Label[13];
         Label[] TimerLabel1 = new Label[13];
         Label[] TimerLabel2 = new Label[13];
-        Label[] SlotLabel7 = new Label[13];
+        Label[] lblGVLine7 = new Label[13];
 
         Label[] logic = new Label[13];
-        Label[] LogicLabel1 = new Label[13];
-        Label[] LogicLabel2 = new Label[13];
-        Label[] LogicLabel3 = new Label[13];
-        Label[] LogicLabel4 = new Label[13];
-        Label[] LogicLabel5 = new Label[13];
-        Label[] LogicLabel6 = new Label[13];
-        Label[] LogicLabel7 = new Label[13];
-        Label[] AuxLabel3 = new Label[13];
-        Label[] AuxLabel5 = new Label[13];
+        Label[] lblLine1 = new Label[13];
+        Label[] lblLine2 = new Label[13];
+        Label[] lblLine3 = new Label[13];
+        Label[] lblLine4 = new Label[13];
+        Label[] lblLine5 = new Label[13];
+        Label[] lblLine6 = new Label[13];
+        Label[] lblLine7 = new Label[13];
+        Label[] lblAnd3 = new Label[13];
+        Label[] lblAnd5 = new Label[13];
 
         Label[] lblOut = new Label[13];
 
@@ -541,21 +541,21 @@ namespace EIO12S
 
         #region Global Visualization
         /// <summary>
-        /// Sets one visibility value on the fifteen per-channel labels at index i: the seven slot
-        /// labels, two control labels, three auth labels, two timer labels and the logic label.
-        /// Other per-channel controls such as LogicLabel1 to LogicLabel7 are left as they are. The
+        /// Sets one visibility value on the fifteen per-channel labels at index i: the seven column
+        /// lines, two control labels, three auth labels, two timer labels and the logic label.
+        /// Other per-channel controls such as lblLine1 to lblLine7 are left as they are. The
         /// index i must be 0 through 12, and every slot touched must already hold a control, or a
         /// NullReferenceException is thrown.
         /// </summary>
         private void showHideGlobalVisulisation(int i, bool v)
         {
-            SlotLabel1[i].Visible = v;
-            SlotLabel2[i].Visible = v;
-            SlotLabel3[i].Visible = v;
-            SlotLabel4[i].Visible = v;
-            SlotLabel5[i].Visible = v;
-            SlotLabel6[i].Visible = v;
-            SlotLabel7[i].Visible = v;
+            lblGVLine1[i].Visible = v;
+            lblGVLine2[i].Visible = v;
+            lblGVLine3[i].Visible = v;
+            lblGVLine4[i].Visible = v;
+            lblGVLine5[i].Visible = v;
+            lblGVLine6[i].Visible = v;
+            lblGVLine7[i].Visible = v;
             ControlLabel1[i].Visible = v;
             ControlLabel2[i].Visible = v;
             authRF[i].Visible = v;
@@ -592,7 +592,7 @@ namespace EIO12S
                 lblFuntion[c].Dispose();
                 cbFunction[c].Dispose();
 
-                LogicLabel1[c].Dispose();
+                lblLine1[c].Dispose();
                 lblTogEdge[c].Dispose();
                 cbTogEdge[c].Dispose();
 
@@ -602,28 +602,28 @@ namespace EIO12S
                 lblTogAfterPower[c].Dispose();
                 cbTogAfterPower[c].Dispose();
 
-                LogicLabel2[c].Dispose();
+                lblLine2[c].Dispose();
                 lblCtrlType[c].Dispose();
                 cbCtrlTypeA[c].Dispose();
                 cbCtrlTypeB[c].Dispose();
 
-                LogicLabel3[c].Dispose();
-                AuxLabel3[c].Dispose();
+                lblLine3[c].Dispose();
+                lblAnd3[c].Dispose();
                 lblCtrlSel[c].Dispose();
                 cbCtrlSelA[c].Dispose();
                 cbCtrlSelB[c].Dispose();
 
                 lblRule[c].Dispose();
 
-                LogicLabel4[c].Dispose();
+                lblLine4[c].Dispose();
                 lblCtrlPol[c].Dispose();
                 cbCtrlPolA[c].Dispose();
                 cbCtrlPolB[c].Dispose();
 
                 lblDimWarning[c].Dispose();
 
-                LogicLabel5[c].Dispose();
-                AuxLabel5[c].Dispose();
+                lblLine5[c].Dispose();
+                lblAnd5[c].Dispose();
                 lblPre[c].Dispose();
                 txtPre[c].Dispose();
 
@@ -656,7 +656,7 @@ namespace EIO12S
                 lblMRPol[c].Dispose();
                 cbMRPol[c].Dispose();
 
-                LogicLabel6[c].Dispose();
+                lblLine6[c].Dispose();
                 lblMM[c].Dispose();
                 lblMMType[c].Dispose();
                 cbMMType[c].Dispose();
@@ -667,7 +667,7 @@ namespace EIO12S
                 lblMMPol[c].Dispose();
                 cbMMPol[c].Dispose();
 
-                LogicLabel7[c].Dispose();
+                lblLine7[c].Dispose();
                 lblMS[c].Dispose();
                 lblMSType[c].Dispose();
                 cbMSType[c].Dispose();
@@ -682,13 +682,13 @@ namespace EIO12S
                 // The global-visualization labels are disposed after the per-output configuration
                 // controls. After this, showHideGlobalVisulisation must not run until new labels
                 // fill these slots.
-                SlotLabel1[c].Dispose();
-                SlotLabel2[c].Dispose();
-                SlotLabel3[c].Dispose();
-                SlotLabel4[c].Dispose();
-                SlotLabel5[c].Dispose();
-                SlotLabel6[c].Dispose();
-                SlotLabel7[c].Dispose();
+                lblGVLine1[c].Dispose();
+                lblGVLine2[c].Dispose();
+                lblGVLine3[c].Dispose();
+                lblGVLine4[c].Dispose();
+                lblGVLine5[c].Dispose();
+                lblGVLine6[c].Dispose();
+                lblGVLine7[c].Dispose();
 
                 ControlLabel1[c].Dispose();
                 ControlLabel2[c].Dispose();
