@@ -81,8 +81,7 @@ namespace EIO12S
                         }
                         else if (ch == CMD.GET_DIMMER && TcpClient.Available >= 16)
                         {
-                            byte[] data;
-                            data = new byte[16];
+                            byte[] data = new byte[16];
 
                             NetworkStream.Read(data, 0, data.Length);
                             // Held true only while the dimmer controls are filled from the reply.
@@ -200,7 +199,7 @@ namespace EIO12S
                             byte[] hostData = new byte[16];
                             NetworkStream.Read(hostData, 0, 16);
                             string hostname = System.Text.Encoding.ASCII.GetString(hostData);
-                            txtNBN.Text = hostname.ToString().Trim();
+                            txtNBN.Text = hostname.Trim();
                             // Network settings are read as a chain: the hostname reply requests
                             // DHCP, DHCP requests IP, and IP requests MAC. The MAC reply ends the
                             // chain.
@@ -221,23 +220,23 @@ namespace EIO12S
                         else if (ch == CMD.GET_IP && TcpClient.Available >= 16)
                         {
                             // Four dotted quads in order: IP, subnet mask, gateway, DNS.
-                            byte[] d11 = new byte[16];
-                            NetworkStream.Read(d11, 0, 16);
-                            txtIPA.Text = d11[0] + "." + d11[1] + "." + d11[2] + "." + d11[3];
-                            txtSM.Text = d11[4] + "." + d11[5] + "." + d11[6] + "." + d11[7];
-                            txtGW.Text = d11[8] + "." + d11[9] + "." + d11[10] + "." + d11[11];
-                            txtDNS.Text = d11[12] + "." + d11[13] + "." + d11[14] + "." + d11[15];
+                            byte[] ipData = new byte[16];
+                            NetworkStream.Read(ipData, 0, 16);
+                            txtIPA.Text = ipData[0] + "." + ipData[1] + "." + ipData[2] + "." + ipData[3];
+                            txtSM.Text = ipData[4] + "." + ipData[5] + "." + ipData[6] + "." + ipData[7];
+                            txtGW.Text = ipData[8] + "." + ipData[9] + "." + ipData[10] + "." + ipData[11];
+                            txtDNS.Text = ipData[12] + "." + ipData[13] + "." + ipData[14] + "." + ipData[15];
 
                             data[0] = (byte)CMD.GET_MAC;
                             sendTCP(ref data, 1, 6);                            
                         }
                         else if (ch == CMD.GET_MAC && TcpClient.Available >= 6)
                         {
-                            byte[] d12 = new byte[6];
-                            NetworkStream.Read(d12, 0, 6);
+                            byte[] macData = new byte[6];
+                            NetworkStream.Read(macData, 0, 6);
                             // BitConverter.ToString gives hyphen-separated hex, such as
                             // "0A-0B-0C-0D-0E-0F".
-                            txtMAC.Text = BitConverter.ToString(d12);
+                            txtMAC.Text = BitConverter.ToString(macData);
                             timer2.Enabled = true;
                             setTextColor(Color.LimeGreen);
 
@@ -262,11 +261,11 @@ namespace EIO12S
                             NetworkStream.Read(data, 0, 4);
                             // BitConverter reads in the machine's byte order, which is
                             // little-endian on x86 Windows. Counts above 1,000,000 are shown as 0.
-                            uint uintValue = BitConverter.ToUInt32(data, 0);
-                            if (uintValue > 1000000)
+                            uint hours = BitConverter.ToUInt32(data, 0);
+                            if (hours > 1000000)
                                 hoursCounter.Value = 0;
                             else
-                                hoursCounter.Value = uintValue;                                                      
+                                hoursCounter.Value = hours;                                                      
                         }
                         else if (ch == CMD.GET_INTERNAL_DIMMER_CONFIG && TcpClient.Available >= 2)
                         {
@@ -531,7 +530,7 @@ namespace EIO12S
                             // reused as the extension-limit index. Values outside the list select
                             // item 0.
                             if (data[OFFSET.MASTER2 + i] < cbExtLimit[i].Items.Count)
-                                cbExtLimit[i].SelectedIndex = (int)data[OFFSET.MASTER2 + i];
+                                cbExtLimit[i].SelectedIndex = data[OFFSET.MASTER2 + i];
                             else cbExtLimit[i].SelectedIndex = 0;
                             break;
                         case COMMAND.TOGR:
@@ -586,10 +585,10 @@ namespace EIO12S
                             if (data[OFFSET.MASTER + i] == 0x00) cbShtCtrl[i].SelectedIndex = 1;
                             else cbShtCtrl[i].SelectedIndex = 0;
                             if (data[OFFSET.MASTER2 + i] < cbShtIn1[i].Items.Count)
-                                cbShtIn1[i].SelectedIndex = (int)data[OFFSET.MASTER2 + i];
+                                cbShtIn1[i].SelectedIndex = data[OFFSET.MASTER2 + i];
                             else cbShtIn1[i].SelectedIndex = 0;
                             if (data[OFFSET.MASTERS + i] < cbShtIn2[i].Items.Count)
-                                cbShtIn2[i].SelectedIndex = (int)data[OFFSET.MASTERS + i];
+                                cbShtIn2[i].SelectedIndex = data[OFFSET.MASTERS + i];
                             else cbShtIn2[i].SelectedIndex = 0;
                             txtPre[i].Text = (data[OFFSET.PRE_DELAY + i * 2 + 1] * 256 + data[OFFSET.PRE_DELAY + i * 2]).ToString();
                             txtPost[i].Text = (data[OFFSET.POST_DELAY + i * 2 + 1] * 256 + data[OFFSET.POST_DELAY + i * 2]).ToString();
@@ -617,10 +616,10 @@ namespace EIO12S
                             // For dimmer roles, the low bytes of the pre- and post-delay slots
                             // hold the two input indexes, not delays.
                             if (data[OFFSET.PRE_DELAY + i * 2] < cbShtIn1[i].Items.Count)
-                                cbShtIn1[i].SelectedIndex = (int)data[OFFSET.PRE_DELAY + i * 2];
+                                cbShtIn1[i].SelectedIndex = data[OFFSET.PRE_DELAY + i * 2];
                             else cbShtIn1[i].SelectedIndex = 0;
                             if (data[OFFSET.POST_DELAY + i * 2] < cbShtIn2[i].Items.Count)
-                                cbShtIn2[i].SelectedIndex = (int)data[OFFSET.POST_DELAY + i * 2];
+                                cbShtIn2[i].SelectedIndex = data[OFFSET.POST_DELAY + i * 2];
                             else cbShtIn2[i].SelectedIndex = 0;
                             break;
                     }
@@ -648,46 +647,46 @@ namespace EIO12S
                         // After the brackets are stripped, " [ [ IN3 = 1 ] ] | [ [ OUT12 = 0 ] ]"
                         // becomes "IN3 = 1 | OUT12 = 0". That splits into 7 tokens, and a single
                         // term gives 3.
-                        string[] str1 = lblRule[i].Text.Replace("[ [", "").Replace("] ]", "").Replace("  ", " ").Trim().Split(' ');
+                        string[] tokens = lblRule[i].Text.Replace("[ [", "").Replace("] ]", "").Replace("  ", " ").Trim().Split(' ');
                         // VIN is tested before IN because "VIN5" also contains "IN". The number
                         // after the prefix is 1-based, so VIN5 selects index 4.
-                        if (str1[0].Contains("VIN"))
+                        if (tokens[0].Contains("VIN"))
                         {
                             cbCtrlTypeA[i].SelectedIndex = 3;
-                            cbCtrlSelA[i].SelectedIndex = Int32.Parse(str1[0].Substring(3, str1[0].Length - 3)) - 1;
+                            cbCtrlSelA[i].SelectedIndex = Int32.Parse(tokens[0].Substring(3, tokens[0].Length - 3)) - 1;
                         }
-                        else if (str1[0].Contains("OUT"))
+                        else if (tokens[0].Contains("OUT"))
                         {
                             cbCtrlTypeA[i].SelectedIndex = 2;
-                            cbCtrlSelA[i].SelectedIndex = Int32.Parse(str1[0].Substring(3, str1[0].Length - 3)) - 1;
+                            cbCtrlSelA[i].SelectedIndex = Int32.Parse(tokens[0].Substring(3, tokens[0].Length - 3)) - 1;
                         }
                         else
                         {
                             cbCtrlTypeA[i].SelectedIndex = 1;
-                            cbCtrlSelA[i].SelectedIndex = Int32.Parse(str1[0].Substring(2, str1[0].Length - 2)) - 1;
+                            cbCtrlSelA[i].SelectedIndex = Int32.Parse(tokens[0].Substring(2, tokens[0].Length - 2)) - 1;
                         }
                         // A value of "1" maps to polarity item 0, and "0" maps to item 1.
-                        if (str1[2] == "1") cbCtrlPolA[i].SelectedIndex = 0;
+                        if (tokens[2] == "1") cbCtrlPolA[i].SelectedIndex = 0;
                         else cbCtrlPolA[i].SelectedIndex = 1;
 
-                        if (str1.Length == 7)
+                        if (tokens.Length == 7)
                         {
-                            if (str1[4].Contains("VIN"))
+                            if (tokens[4].Contains("VIN"))
                             {
                                 cbCtrlTypeB[i].SelectedIndex = 3;
-                                cbCtrlSelB[i].SelectedIndex = Int32.Parse(str1[4].Substring(3, str1[4].Length - 3)) - 1;
+                                cbCtrlSelB[i].SelectedIndex = Int32.Parse(tokens[4].Substring(3, tokens[4].Length - 3)) - 1;
                             }
-                            else if (str1[4].Contains("OUT"))
+                            else if (tokens[4].Contains("OUT"))
                             {
                                 cbCtrlTypeB[i].SelectedIndex = 2;
-                                cbCtrlSelB[i].SelectedIndex = Int32.Parse(str1[4].Substring(3, str1[4].Length - 3)) - 1;
+                                cbCtrlSelB[i].SelectedIndex = Int32.Parse(tokens[4].Substring(3, tokens[4].Length - 3)) - 1;
                             }
                             else
                             {
                                 cbCtrlTypeB[i].SelectedIndex = 1;
-                                cbCtrlSelB[i].SelectedIndex = Int32.Parse(str1[4].Substring(2, str1[4].Length - 2)) - 1;
+                                cbCtrlSelB[i].SelectedIndex = Int32.Parse(tokens[4].Substring(2, tokens[4].Length - 2)) - 1;
                             }
-                            if (str1[6] == "1") cbCtrlPolB[i].SelectedIndex = 0;
+                            if (tokens[6] == "1") cbCtrlPolB[i].SelectedIndex = 0;
                             else cbCtrlPolB[i].SelectedIndex = 1;
                         }
                         else cbCtrlTypeB[i].SelectedIndex = 0;
