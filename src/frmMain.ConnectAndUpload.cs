@@ -31,77 +31,75 @@ namespace EIO12S
         {
             // This channel's rule pointer, a little-endian word relative to OFFSET.POOL. Example:
             // bytes 0x10, 0x01 give 272.
-            int val = (int)data[index * 2 + 1] * 256 + (int)data[index * 2];
+            int pools = data[index * 2 + 1] * 256 + data[index * 2];
             t.Text = "";
             // The combo index equals the role byte. Roles beyond the list fall back to item 0.
-            if ((int)data[OFFSET.ROLE + (int)index] < r.Items.Count)
-                r.SelectedIndex = (int)data[OFFSET.ROLE + (int)index];
+            if (data[OFFSET.ROLE + index] < r.Items.Count)
+                r.SelectedIndex = data[OFFSET.ROLE + index];
             else
                 r.SelectedIndex = 0;
-            // This button is created only to fill the argument and is never added to the form
-            // here.
-            Button button = new Button();
-            // Runs after the role is selected, so it sees the role just loaded.
-            this.showHideTime(r, m, m2, ms, s, p, t, button, d, b1, b2);
+            // Runs after the role is selected, so it sees the role just loaded. The button is
+            // created only to fill the argument and is never added to the form here.
+            this.showHideTime(r, m, m2, ms, s, p, t, new Button(), d, b1, b2);
             // Master bytes come from text2Opcode as (type-1)*50 + polarity*25 + source, so each
             // block of 25 holds up to 12 sources. The combo item is block*12 + source + 1, with
             // item 0 meaning none (255). Example: 52 is block 2, source 2, so it maps to
             // 52-50+1+24 = 27. Values above 136 leave the previous selection in place.
-            int num = (int)data[OFFSET.MASTER + (int)index];
-            if (num == (int)byte.MaxValue)
+            int master = data[OFFSET.MASTER + index];
+            if (master == byte.MaxValue)
                 m.SelectedIndex = 0;
-            else if (num <= 11)
-                m.SelectedIndex = num + 1;
-            else if (num <= 36)
-                m.SelectedIndex = num - 25 + 1 + 12;
-            else if (num <= 61)
-                m.SelectedIndex = num - 50 + 1 + 24;
-            else if (num <= 86)
-                m.SelectedIndex = num - 75 + 1 + 36;
-            else if (num <= 111)
-                m.SelectedIndex = num - 100 + 1 + 48;
-            else if (num <= 136)
-                m.SelectedIndex = num - 125 + 1 + 60;
-            int num2 = (int)data[OFFSET.MASTER2 + (int)index];
-            if (num2 == (int)byte.MaxValue)
+            else if (master <= 11)
+                m.SelectedIndex = master + 1;
+            else if (master <= 36)
+                m.SelectedIndex = master - 25 + 1 + 12;
+            else if (master <= 61)
+                m.SelectedIndex = master - 50 + 1 + 24;
+            else if (master <= 86)
+                m.SelectedIndex = master - 75 + 1 + 36;
+            else if (master <= 111)
+                m.SelectedIndex = master - 100 + 1 + 48;
+            else if (master <= 136)
+                m.SelectedIndex = master - 125 + 1 + 60;
+            int master2 = data[OFFSET.MASTER2 + index];
+            if (master2 == byte.MaxValue)
                 m2.SelectedIndex = 0;
-            else if (num2 <= 11)
-                m2.SelectedIndex = num2 + 1;
-            else if (num2 <= 36)
-                m2.SelectedIndex = num2 - 25 + 1 + 12;
-            else if (num2 <= 61)
-                m2.SelectedIndex = num2 - 50 + 1 + 24;
-            else if (num2 <= 86)
-                m2.SelectedIndex = num2 - 75 + 1 + 36;
-            else if (num2 <= 111)
-                m2.SelectedIndex = num2 - 100 + 1 + 48;
-            else if (num2 <= 136)
-                m2.SelectedIndex = num2 - 125 + 1 + 60;
-            int num3 = (int)data[OFFSET.MASTERS + (int)index];
-            if (num3 == (int)byte.MaxValue)
+            else if (master2 <= 11)
+                m2.SelectedIndex = master2 + 1;
+            else if (master2 <= 36)
+                m2.SelectedIndex = master2 - 25 + 1 + 12;
+            else if (master2 <= 61)
+                m2.SelectedIndex = master2 - 50 + 1 + 24;
+            else if (master2 <= 86)
+                m2.SelectedIndex = master2 - 75 + 1 + 36;
+            else if (master2 <= 111)
+                m2.SelectedIndex = master2 - 100 + 1 + 48;
+            else if (master2 <= 136)
+                m2.SelectedIndex = master2 - 125 + 1 + 60;
+            int masters = data[OFFSET.MASTERS + index];
+            if (masters == byte.MaxValue)
                 ms.SelectedIndex = 0;
-            else if (num3 <= 11)
-                ms.SelectedIndex = num3 + 1;
-            else if (num3 <= 36)
-                ms.SelectedIndex = num3 - 25 + 1 + 12;
-            else if (num3 <= 61)
-                ms.SelectedIndex = num3 - 50 + 1 + 24;
-            else if (num3 <= 86)
-                ms.SelectedIndex = num3 - 75 + 1 + 36;
-            else if (num3 <= 111)
-                ms.SelectedIndex = num3 - 100 + 1 + 48;
-            else if (num3 <= 136)
-                ms.SelectedIndex = num3 - 125 + 1 + 60;
+            else if (masters <= 11)
+                ms.SelectedIndex = masters + 1;
+            else if (masters <= 36)
+                ms.SelectedIndex = masters - 25 + 1 + 12;
+            else if (masters <= 61)
+                ms.SelectedIndex = masters - 50 + 1 + 24;
+            else if (masters <= 86)
+                ms.SelectedIndex = masters - 75 + 1 + 36;
+            else if (masters <= 111)
+                ms.SelectedIndex = masters - 100 + 1 + 48;
+            else if (masters <= 136)
+                ms.SelectedIndex = masters - 125 + 1 + 60;
             // Roles 10 and 11 are the dimmer roles. Their delay low bytes are combo indexes, not
             // times.
             if (r.SelectedIndex == 10 || r.SelectedIndex == 11)
             {
-                if ((int)data[OFFSET.PRE_DELAY + (int)index * 2] < b1.Items.Count)
-                    b1.SelectedIndex = (int)data[OFFSET.PRE_DELAY + (int)index * 2];
+                if (data[OFFSET.PRE_DELAY + index * 2] < b1.Items.Count)
+                    b1.SelectedIndex = data[OFFSET.PRE_DELAY + index * 2];
                 else
                     b1.SelectedIndex = 0;
-                if ((int)data[OFFSET.POST_DELAY + (int)index * 2] < b2.Items.Count)
-                    b2.SelectedIndex = (int)data[OFFSET.POST_DELAY + (int)index * 2];
+                if (data[OFFSET.POST_DELAY + index * 2] < b2.Items.Count)
+                    b2.SelectedIndex = data[OFFSET.POST_DELAY + index * 2];
                 else
                     b2.SelectedIndex = 0;
             }
@@ -109,32 +107,27 @@ namespace EIO12S
             {
                 // Role 9 keeps delays in tenths. When the master is 255, 1000 is taken off first.
                 // Example: a raw 1250 with master 255 becomes 250, shown as "25.0".
-                float num4 = (float)((int)data[OFFSET.PRE_DELAY + (int)index * 2 + 1] * 256 + (int)data[OFFSET.PRE_DELAY + (int)index * 2]);
-                if (data[OFFSET.MASTER + (int)index] == byte.MaxValue)
-                    num4 -= 1000f;
-                float num5 = num4 / 10f;
-                s.Text = num5.ToString("0.0");
-                float num6 = (float)((int)data[OFFSET.POST_DELAY + (int)index * 2 + 1] * 256 + (int)data[OFFSET.POST_DELAY + (int)index * 2]);
-                if (data[OFFSET.MASTER + (int)index] == byte.MaxValue)
-                    num6 -= 1000f;
-                float num7 = num6 / 10f;
-                p.Text = num7.ToString("0.0");
+                float pre = data[OFFSET.PRE_DELAY + index * 2 + 1] * 256 + data[OFFSET.PRE_DELAY + index * 2];
+                if (data[OFFSET.MASTER + index] == byte.MaxValue)
+                    pre -= 1000f;
+                s.Text = (pre / 10f).ToString("0.0");
+                float post = data[OFFSET.POST_DELAY + index * 2 + 1] * 256 + data[OFFSET.POST_DELAY + index * 2];
+                if (data[OFFSET.MASTER + index] == byte.MaxValue)
+                    post -= 1000f;
+                p.Text = (post / 10f).ToString("0.0");
             }
             else
             {
                 // Other roles show the raw 16-bit little-endian value.
-                s.Text = ((int)data[OFFSET.PRE_DELAY + (int)index * 2 + 1] * 256 + (int)data[OFFSET.PRE_DELAY + (int)index * 2]).ToString();
-                p.Text = ((int)data[OFFSET.POST_DELAY + (int)index * 2 + 1] * 256 + (int)data[OFFSET.POST_DELAY + (int)index * 2]).ToString();
+                s.Text = (data[OFFSET.PRE_DELAY + index * 2 + 1] * 256 + data[OFFSET.PRE_DELAY + index * 2]).ToString();
+                p.Text = (data[OFFSET.POST_DELAY + index * 2 + 1] * 256 + data[OFFSET.POST_DELAY + index * 2]).ToString();
             }
-            int num8 = 0;
+            int j = 0;
             // Walks the rule bytes until the 255 terminator, or until the end of the buffer if no
             // terminator is found.
-            while (OFFSET.POOL + val + num8 < data.Length && (int)data[OFFSET.POOL + val + num8] != (int)byte.MaxValue)
-            {
-                Label label = t;
-                label.Text = label.Text + this.opcode2String(data[OFFSET.POOL + val + num8++]);
-            }
-            this.toolTip1.SetToolTip((Control)t, t.Text);
+            while (OFFSET.POOL + pools + j < data.Length && data[OFFSET.POOL + pools + j] != byte.MaxValue)
+                t.Text += this.opcode2String(data[OFFSET.POOL + pools + j++]);
+            this.toolTip1.SetToolTip(t, t.Text);
         }
 
         public void Exec(object command)
@@ -194,7 +187,7 @@ namespace EIO12S
                         this.asen = new ASCIIEncoding();
                         this.clearStream();
                         // Command 10 asks the module to identify itself.
-                        this.data[0] = (byte)10;
+                        this.data[0] = 10;
                         this.sendTCP(ref this.data, 1, 5);
                         DateTime now = DateTime.Now;
                         TimeSpan timeSpan = DateTime.Now - now;
@@ -208,19 +201,18 @@ namespace EIO12S
                             // The first two reply bytes are skipped. The model name follows as
                             // ASCII up to '.' (46), the end of the stream or an empty buffer.
                             // Example: two bytes, then "EIO12S." gives "EIO12S".
-                            int num = this.NetworkStream.ReadByte();
-                            int num2 = this.NetworkStream.ReadByte();
+                            this.NetworkStream.ReadByte();
+                            this.NetworkStream.ReadByte();
                             do
                             {
-                                int num3 = this.NetworkStream.ReadByte();
-                                if (num3 != -1 && num3 != 46)
-                                    this.modelName += (char)num3;
+                                int character = this.NetworkStream.ReadByte();
+                                if (character != -1 && character != 46)
+                                    this.modelName += (char)character;
                                 else
                                     break;
                             }
                             while (this.TcpClient.Available > 0);
-                            string modelName = this.modelName;
-                            switch (modelName)
+                            switch (this.modelName)
                             {
                                 case "EIO8S":
                                 case "EIO12S":
@@ -228,7 +220,7 @@ namespace EIO12S
                                     this.pbDimOut.Visible = false;
                                     this.dimInternal2.Visible = false;
                                     this.lblDim.Visible = false;
-                                    this.ChannelIndex = (byte)12;
+                                    this.ChannelIndex = 12;
                                     // Each layout is a 2-byte rule pointer per channel, then one
                                     // byte per channel each for role, master, master2 and masters,
                                     // then two bytes per channel each for pre and post delay, then
@@ -247,7 +239,7 @@ namespace EIO12S
                                     this.pbDimOut.Visible = true;
                                     this.dimInternal2.Visible = true;
                                     this.lblDim.Visible = true;
-                                    this.ChannelIndex = (byte)13;
+                                    this.ChannelIndex = 13;
                                     // The same layout for 13 channels: 26, 39, 52, 65, 78, 104 and
                                     // 130. The extra channel is the internal dimmer.
                                     OFFSET.ROLE = 26;
@@ -272,31 +264,30 @@ namespace EIO12S
                             this.btnConnect.BackColor = Color.WhiteSmoke;
                             this.pbOK.Visible = true;
                             this.pbKO.Visible = false;
-                            for (byte index = 0; (int)index < this.tcOutputConfig.TabPages.Count; ++index)
-                                this.tcOutputConfig.TabPages[(int)index].Tag = (object)this.languages.getPharase("enabled", "Enabled");
+                            for (byte index = 0; index < this.tcOutputConfig.TabPages.Count; ++index)
+                                this.tcOutputConfig.TabPages[index].Tag = this.languages.getPharase("enabled", "Enabled");
                             this.createConfig();
                             // The last output and function labels stay hidden unless the model has
                             // the internal dimmer.
                             this.lblOut[this.lblOut.Length - 1].Visible = false;
                             this.lblFunc[this.lblFunc.Length - 1].Visible = false;
-                            string str2 = this.modelName;
-                            switch (str2)
+                            switch (this.modelName)
                             {
                                 case "EIO8S":
                                 case "EIO12S":
-                                    this.tcOutputConfig.TabPages[this.tcOutputConfig.TabPages.Count - 1].Tag = (object)this.languages.getPharase("disabled", "Disabled");
+                                    this.tcOutputConfig.TabPages[this.tcOutputConfig.TabPages.Count - 1].Tag = this.languages.getPharase("disabled", "Disabled");
                                     break;
                                 case "EEF012":
-                                    this.tcOutputConfig.TabPages[this.tcOutputConfig.TabPages.Count - 1].Tag = (object)this.languages.getPharase("disabled", "Disabled");
+                                    this.tcOutputConfig.TabPages[this.tcOutputConfig.TabPages.Count - 1].Tag = this.languages.getPharase("disabled", "Disabled");
                                     break;
                                 case "EIO12D":
-                                    this.cbFunction[this.cbFunction.Length - 1].Items.Add((object)this.languages.getPharase("internalDimmer", "Internal Dimmer"));
+                                    this.cbFunction[this.cbFunction.Length - 1].Items.Add(this.languages.getPharase("internalDimmer", "Internal Dimmer"));
                                     this.lblFunc[this.lblFunc.Length - 1].Text = this.languages.getPharase("internalDimmer", "Internal Dimmer");
                                     this.lblOut[this.lblOut.Length - 1].Visible = true;
                                     this.lblFunc[this.lblFunc.Length - 1].Visible = true;
                                     break;
                                 case "EEF012D":
-                                    this.cbFunction[this.cbFunction.Length - 1].Items.Add((object)this.languages.getPharase("internalDimmer", "Internal Dimmer"));
+                                    this.cbFunction[this.cbFunction.Length - 1].Items.Add(this.languages.getPharase("internalDimmer", "Internal Dimmer"));
                                     this.lblFunc[this.lblFunc.Length - 1].Text = this.languages.getPharase("internalDimmer", "Internal Dimmer");
                                     this.lblOut[this.lblOut.Length - 1].Visible = true;
                                     this.lblFunc[this.lblFunc.Length - 1].Visible = true;
@@ -354,8 +345,7 @@ namespace EIO12S
             // order: "[" then an operand, then "=" or "≠", then 1, 0 or an operand, then "]", then
             // "&", "|" or "]".
             c.Items.Clear();
-            string str = lastSelection;
-            switch (str)
+            switch (lastSelection)
             {
                 case "IN1":
                 case "IN2":
@@ -418,66 +408,66 @@ namespace EIO12S
                 case "VIN18":
                 case "VIN19":
                 case "VIN20":
-                    c.Items.Add((object)"=");
-                    c.Items.Add((object)"≠");
+                    c.Items.Add("=");
+                    c.Items.Add("≠");
                     // "]" is offered only once the rule text contains a "[".
-                    if (!((IEnumerable<char>)l.Text).Contains<char>('['))
+                    if (!l.Text.Contains('['))
                         break;
-                    c.Items.Add((object)"]");
+                    c.Items.Add("]");
                     break;
                 case "=":
                 case "≠":
-                    c.Items.Add((object)"1");
-                    c.Items.Add((object)"0");
-                    for (byte index = 1; (int)index <= 12; ++index)
-                        c.Items.Add((object)("IN" + index.ToString()));
+                    c.Items.Add("1");
+                    c.Items.Add("0");
+                    for (byte index = 1; index <= 12; ++index)
+                        c.Items.Add("IN" + index.ToString());
                     // WATER is offered only for the listed models. Every operand list covers
                     // numbers 1 to 12 only.
                     if (this.modelName == "EIO8S" || this.modelName == "EIO12S" || (this.modelName == "EIO12D" || this.modelName == "EIO20") || this.modelName == "EIO20D")
-                        c.Items.Add((object)"WATER");
-                    for (byte index = 1; (int)index <= 12; ++index)
-                        c.Items.Add((object)("OUT" + index.ToString()));
-                    for (byte index = 1; (int)index <= 12; ++index)
-                        c.Items.Add((object)("VIN" + index.ToString()));
+                        c.Items.Add("WATER");
+                    for (byte index = 1; index <= 12; ++index)
+                        c.Items.Add("OUT" + index.ToString());
+                    for (byte index = 1; index <= 12; ++index)
+                        c.Items.Add("VIN" + index.ToString());
                     break;
                 case "[":
-                    c.Items.Add((object)"[");
+                    c.Items.Add("[");
                     for (int index = 1; index <= 12; ++index)
-                        c.Items.Add((object)("IN" + index.ToString()));
+                        c.Items.Add("IN" + index.ToString());
                     if (this.modelName == "EIO8S" || this.modelName == "EIO12S" || (this.modelName == "EIO12D" || this.modelName == "EIO20") || this.modelName == "EIO20D")
-                        c.Items.Add((object)"WATER");
-                    for (byte index = 1; (int)index <= 12; ++index)
-                        c.Items.Add((object)("OUT" + index.ToString()));
+                        c.Items.Add("WATER");
+                    for (byte index = 1; index <= 12; ++index)
+                        c.Items.Add("OUT" + index.ToString());
                     for (int index = 1; index <= 12; ++index)
-                        c.Items.Add((object)("VIN" + index.ToString()));
+                        c.Items.Add("VIN" + index.ToString());
                     break;
                 case "]":
-                    c.Items.Add((object)"&");
-                    c.Items.Add((object)"|");
-                    c.Items.Add((object)"]");
+                    c.Items.Add("&");
+                    c.Items.Add("|");
+                    c.Items.Add("]");
                     break;
                 case "&":
                 case "|":
-                    c.Items.Add((object)"[");
+                    c.Items.Add("[");
                     break;
                 case "1":
                 case "0":
-                    c.Items.Add((object)"]");
+                    c.Items.Add("]");
                     break;
                 // An empty rule can only start with "[".
                 case "":
-                    c.Items.Add((object)"[");
+                    c.Items.Add("[");
                     break;
                 default:
-                    c.Items.Add((object)"[");
-                    for (byte index = 1; (int)index <= 12; ++index)
-                        c.Items.Add((object)("IN" + index.ToString()));
+                    c.Items.Add("[");
+                    for (byte index = 1; index <= 12; ++index)
+                        c.Items.Add("IN" + index.ToString());
                     if (this.modelName == "EIO8S" || this.modelName == "EIO12S" || (this.modelName == "EIO12D" || this.modelName == "EIO20") || this.modelName == "EIO20D")
-                        c.Items.Add((object)"WATER");
-                    for (byte index = 1; (int)index <= 12; ++index)
-                        c.Items.Add((object)("OUT" + index.ToString()));
-                    for (byte index = 1; (int)index <= 12; ++index)
-                        c.Items.Add((object)("VIN" + index.ToString()));
+                        c.Items.Add("WATER");
+                    for (byte index = 1; index <= 12; ++index)
+                        c.Items.Add("OUT" + index.ToString());
+                    for (byte index = 1; index <= 12; ++index)
+                        c.Items.Add("VIN" + index.ToString());
                     break;
             }
         }
@@ -488,10 +478,9 @@ namespace EIO12S
                 return;
             // ReadOnly is lifted just for the edit and set again straight afterwards.
             t.ReadOnly = false;
-            RichTextBox richTextBox = t;
             // Each token is prefixed with a space, so the text starts with one. text2Opcode trims
             // it before splitting.
-            richTextBox.Text = richTextBox.Text + " " + c.SelectedItem;
+            t.Text = t.Text + " " + c.SelectedItem;
             t.ReadOnly = true;
             this.fillCombo(ref c, ref t, c.SelectedItem.ToString());
         }
@@ -499,13 +488,12 @@ namespace EIO12S
         public void deleteClick(ref ComboBox c, ref RichTextBox t)
         {
             t.ReadOnly = false;
-            if (((IEnumerable<char>)t.Text).Contains<char>(' '))
+            if (t.Text.Contains(' '))
             {
                 // Drops the last token and rebuilds the choices from the token now at the end.
                 // Example: " [" becomes "", and the choices after "" are just "[".
                 t.Text = t.Text.Substring(0, t.Text.LastIndexOf(' '));
-                int num = t.Text.Length - t.Text.LastIndexOf(' ') - 1;
-                this.fillCombo(ref c, ref t, t.Text.Substring(t.Text.LastIndexOf(' ') + 1, num));
+                this.fillCombo(ref c, ref t, t.Text.Substring(t.Text.LastIndexOf(' ') + 1, t.Text.Length - t.Text.LastIndexOf(' ') - 1));
             }
             else
             {
@@ -534,7 +522,7 @@ namespace EIO12S
                 this.NetworkStream.ReadByte();
         }
 
-        private object getSeqArray(frmMain.CMD cmd)
+        private object getSeqArray(CMD cmd)
         {
             byte[] buffer = new byte[1024];
             try
@@ -563,10 +551,10 @@ namespace EIO12S
                     timeSpan = DateTime.Now - now;
                     while (timeSpan.Seconds < 3 && this.TcpClient.Available < 513)
                         timeSpan = DateTime.Now - now;
-                    if (this.TcpClient.Available >= 513 && (frmMain.CMD)this.NetworkStream.ReadByte() == cmd)
+                    if (this.TcpClient.Available >= 513 && (CMD)this.NetworkStream.ReadByte() == cmd)
                     {
                         this.NetworkStream.Read(buffer, 512, 512);
-                        return (object)buffer;
+                        return buffer;
                     }
                 }
             }
@@ -574,36 +562,33 @@ namespace EIO12S
             {
                 // Callers tell the results apart by type: a byte[1024] on success, -1 on timeout
                 // or a wrong echo byte, -2 when the stream throws.
-                return (object)-2;
+                return -2;
             }
-            return (object)-1;
+            return -1;
         }
 
         private void btnGet_Click(object sender, EventArgs e)
         {
-            byte num1 = (byte)3;
+            byte trial = 3;
             this.lblLoading.Visible = true;
             this.tabControl1.Enabled = false;
             this.lblProcessing.Visible = true;
             this.Refresh();
             object seqArray;
-            byte num2;
-            // num2 runs 3, 2, 1, 0 before the loop stops, so there are up to four attempts in
+            // trial runs 3, 2, 1, 0 before the loop stops, so there are up to four attempts in
             // total.
             do
             {
-                seqArray = this.getSeqArray(frmMain.CMD.GET_RULES);
+                seqArray = this.getSeqArray(CMD.GET_RULES);
                 if (seqArray.GetType().IsArray)
                     break;
-                num2 = num1;
-                num1 = (byte)(num2 - 1);
             }
-            while (num2 > 0);
+            while (trial-- > 0);
             if (seqArray.GetType().IsArray)
             {
                 byte[] destinationArray = new byte[1024];
                 // The reply is copied into a fresh array before it is passed by ref to fillLogic.
-                Array.Copy((Array)(byte[])seqArray, (Array)destinationArray, 1024);
+                Array.Copy((byte[])seqArray, destinationArray, 1024);
                 // isDimLoading stays true while the loaded data is applied and is cleared
                 // afterwards on both paths.
                 this.isDimLoading = true;
@@ -615,7 +600,7 @@ namespace EIO12S
                 this.isModified = false;
             }
             else
-                this.btnConnect_Click((object)null, (EventArgs)null);
+                this.btnConnect_Click(null, null);
             this.isReadComments = true;
             this.isDimLoading = false;
             this.tabControl1.Enabled = true;
@@ -625,20 +610,20 @@ namespace EIO12S
 
         private void refreshPlsConfigure()
         {
-            for (byte index = 0; index < (byte)13; ++index)
+            for (byte index = 0; index < 13; ++index)
             {
-                this.lblPlsConfigure[(int)index].Visible = false;
+                this.lblPlsConfigure[index].Visible = false;
                 this.showHideGlobalVisulisation(index, false);
             }
-            for (byte index = 0; (int)index < (int)this.ChannelIndex; ++index)
+            for (byte index = 0; index < this.ChannelIndex; ++index)
             {
-                if (this.cbFunction[(int)index].SelectedIndex == 0)
-                    this.lblPlsConfigure[(int)index].Visible = true;
-                else if (this.cbFunction[(int)index].SelectedIndex == 4)
+                if (this.cbFunction[index].SelectedIndex == 0)
+                    this.lblPlsConfigure[index].Visible = true;
+                else if (this.cbFunction[index].SelectedIndex == 4)
                 {
                     this.showHideGlobalVisulisation(index, true);
-                    if (this.cbShtType[(int)index].SelectedIndex == 1)
-                        index += (byte)3;
+                    if (this.cbShtType[index].SelectedIndex == 1)
+                        index += 3;
                     else
                         ++index;
                 }
@@ -673,12 +658,12 @@ namespace EIO12S
                     this.btnGet_Click(sender, e);
                     if (this.modelName.EndsWith("D"))
                     {
-                        // Dimmer models get two extra single-byte commands, 130 then 132, with
-                        // pending UI events processed between them.
-                        this.data[0] = (byte)130;
+                        // Dimmer models also read the dimmer's configuration, then its hours
+                        // counter, with pending UI events processed between them.
+                        this.data[0] = (byte)CMD.GET_INTERNAL_DIMMER_CONFIG;
                         this.sendTCP(ref this.data, 1, 1);
                         Application.DoEvents();
-                        this.data[0] = (byte)132;
+                        this.data[0] = (byte)CMD.GET_HOURS_COUNTER;
                         this.sendTCP(ref this.data, 1, 1);
                         return;
                     }
@@ -705,161 +690,157 @@ namespace EIO12S
 
         private void text2Opcode(ref byte[] d, ref int index)
         {
-            int num1 = 0;
-            for (byte index1 = 0; index1 < this.ChannelIndex; ++index1)
+            for (byte i = 0; i < this.ChannelIndex; ++i)
             {
                 // Each channel's pointer is its rule's start relative to OFFSET.POOL, stored low
                 // byte first. index is the absolute write position and moves forward as rule bytes
                 // are written.
-                d[num1 * 2] = (byte)(index - OFFSET.POOL);
-                d[num1 * 2 + 1] = (byte)((index - OFFSET.POOL) / 256);
-                if (this.cbMRType[(int)index1].SelectedIndex > 0 && this.cbMRType[(int)index1].SelectedIndex <= 3)
-                    d[OFFSET.MASTER + num1] = (byte)((this.cbMRType[(int)index1].SelectedIndex - 1) * 50 + this.cbMRPol[(int)index1].SelectedIndex * 25 + this.cbMRSrc[(int)index1].SelectedIndex);
+                d[i * 2] = (byte)(index - OFFSET.POOL);
+                d[i * 2 + 1] = (byte)((index - OFFSET.POOL) / 256);
+                if (this.cbMRType[i].SelectedIndex > 0 && this.cbMRType[i].SelectedIndex <= 3)
+                    d[OFFSET.MASTER + i] = (byte)((this.cbMRType[i].SelectedIndex - 1) * 50 + this.cbMRPol[i].SelectedIndex * 25 + this.cbMRSrc[i].SelectedIndex);
                 else
-                    d[OFFSET.MASTER + num1] = byte.MaxValue;
-                if (this.cbMMType[(int)index1].SelectedIndex > 0 && this.cbMMType[(int)index1].SelectedIndex <= 3)
-                    d[OFFSET.MASTER2 + num1] = (byte)((this.cbMMType[(int)index1].SelectedIndex - 1) * 50 + this.cbMMPol[(int)index1].SelectedIndex * 25 + this.cbMMSrc[(int)index1].SelectedIndex);
+                    d[OFFSET.MASTER + i] = byte.MaxValue;
+                if (this.cbMMType[i].SelectedIndex > 0 && this.cbMMType[i].SelectedIndex <= 3)
+                    d[OFFSET.MASTER2 + i] = (byte)((this.cbMMType[i].SelectedIndex - 1) * 50 + this.cbMMPol[i].SelectedIndex * 25 + this.cbMMSrc[i].SelectedIndex);
                 else
-                    d[OFFSET.MASTER2 + num1] = byte.MaxValue;
-                if (this.cbMSType[(int)index1].SelectedIndex > 0 && this.cbMSType[(int)index1].SelectedIndex <= 3)
-                    d[OFFSET.MASTERS + num1] = (byte)((this.cbMSType[(int)index1].SelectedIndex - 1) * 50 + this.cbMSPol[(int)index1].SelectedIndex * 25 + this.cbMSSrc[(int)index1].SelectedIndex);
+                    d[OFFSET.MASTER2 + i] = byte.MaxValue;
+                if (this.cbMSType[i].SelectedIndex > 0 && this.cbMSType[i].SelectedIndex <= 3)
+                    d[OFFSET.MASTERS + i] = (byte)((this.cbMSType[i].SelectedIndex - 1) * 50 + this.cbMSPol[i].SelectedIndex * 25 + this.cbMSSrc[i].SelectedIndex);
                 else
-                    d[OFFSET.MASTERS + num1] = byte.MaxValue;
-                if (this.cbFunction[(int)index1].SelectedItem.ToString() == this.languages.getPharase("onOff", "On/Off"))
+                    d[OFFSET.MASTERS + i] = byte.MaxValue;
+                if (this.cbFunction[i].SelectedItem.ToString() == this.languages.getPharase("onOff", "On/Off"))
                 {
-                    d[OFFSET.ROLE + num1] = (byte)1;
+                    d[OFFSET.ROLE + i] = (byte)COMMAND.DIRECT;
                     // txtPre and txtPost must hold integers, because int.Parse throws otherwise.
                     // The value is stored little-endian and only its low 16 bits survive. Example:
                     // 300 becomes 44, 1.
-                    int result = int.Parse(this.txtPre[(int)index1].Text);
-                    d[OFFSET.PRE_DELAY + num1 * 2] = (byte)result;
-                    d[OFFSET.PRE_DELAY + num1 * 2 + 1] = (byte)(result / 256);
-                    result = int.Parse(this.txtPost[(int)index1].Text);
-                    d[OFFSET.POST_DELAY + num1 * 2] = (byte)result;
-                    d[OFFSET.POST_DELAY + num1 * 2 + 1] = (byte)(result / 256);
+                    int result = int.Parse(this.txtPre[i].Text);
+                    d[OFFSET.PRE_DELAY + i * 2] = (byte)result;
+                    d[OFFSET.PRE_DELAY + i * 2 + 1] = (byte)(result / 256);
+                    result = int.Parse(this.txtPost[i].Text);
+                    d[OFFSET.POST_DELAY + i * 2] = (byte)result;
+                    d[OFFSET.POST_DELAY + i * 2 + 1] = (byte)(result / 256);
                 }
-                else if (this.cbFunction[(int)index1].SelectedItem.ToString() == this.languages.getPharase("timer", "Timer"))
+                else if (this.cbFunction[i].SelectedItem.ToString() == this.languages.getPharase("timer", "Timer"))
                 {
-                    d[OFFSET.ROLE + num1] = (byte)2;
-                    int result = int.Parse(this.txtPre[(int)index1].Text);
-                    d[OFFSET.PRE_DELAY + num1 * 2] = (byte)result;
-                    d[OFFSET.PRE_DELAY + num1 * 2 + 1] = (byte)(result / 256);
-                    result = int.Parse(this.txtPost[(int)index1].Text);
-                    d[OFFSET.POST_DELAY + num1 * 2] = (byte)result;
-                    d[OFFSET.POST_DELAY + num1 * 2 + 1] = (byte)(result / 256);
+                    d[OFFSET.ROLE + i] = (byte)COMMAND.TIMER;
+                    int result = int.Parse(this.txtPre[i].Text);
+                    d[OFFSET.PRE_DELAY + i * 2] = (byte)result;
+                    d[OFFSET.PRE_DELAY + i * 2 + 1] = (byte)(result / 256);
+                    result = int.Parse(this.txtPost[i].Text);
+                    d[OFFSET.POST_DELAY + i * 2] = (byte)result;
+                    d[OFFSET.POST_DELAY + i * 2 + 1] = (byte)(result / 256);
                     // Overrides the MASTER2 value written above, so this must stay after the
                     // master encoding.
-                    d[OFFSET.MASTER2 + num1] = (byte)this.cbExtLimit[(int)index1].SelectedIndex;
+                    d[OFFSET.MASTER2 + i] = (byte)this.cbExtLimit[i].SelectedIndex;
                 }
-                else if (this.cbFunction[(int)index1].SelectedItem.ToString() == this.languages.getPharase("toggle", "Toggle"))
+                else if (this.cbFunction[i].SelectedItem.ToString() == this.languages.getPharase("toggle", "Toggle"))
                 {
-                    if (this.cbTogEdge[(int)index1].SelectedIndex == 0)
-                        d[OFFSET.ROLE + num1] = (byte)3;
+                    if (this.cbTogEdge[i].SelectedIndex == 0)
+                        d[OFFSET.ROLE + i] = (byte)COMMAND.TOGR;
                     else
-                        d[OFFSET.ROLE + num1] = (byte)4;
+                        d[OFFSET.ROLE + i] = (byte)COMMAND.TOGF;
                     // The toggle role is 3 or 4 by edge, plus 4 for after-power index 0, plus 2
                     // for index 2, plus 0 for index 1, giving a range of 3 to 8. Example: edge
                     // index 1 with after-power index 0 gives 8.
-                    if (this.cbTogAfterPower[(int)index1].SelectedIndex == 0)
-                        d[OFFSET.ROLE + num1] += (byte)4;
-                    else if (this.cbTogAfterPower[(int)index1].SelectedIndex == 2)
-                        d[OFFSET.ROLE + num1] += (byte)2;
-                    int result = int.Parse(this.txtPre[(int)index1].Text);
-                    d[OFFSET.PRE_DELAY + num1 * 2] = (byte)result;
-                    d[OFFSET.PRE_DELAY + num1 * 2 + 1] = (byte)(result / 256);
-                    result = int.Parse(this.txtPost[(int)index1].Text);
-                    d[OFFSET.POST_DELAY + num1 * 2] = (byte)result;
-                    d[OFFSET.POST_DELAY + num1 * 2 + 1] = (byte)(result / 256);
+                    if (this.cbTogAfterPower[i].SelectedIndex == 0)
+                        d[OFFSET.ROLE + i] += 4;
+                    else if (this.cbTogAfterPower[i].SelectedIndex == 2)
+                        d[OFFSET.ROLE + i] += 2;
+                    int result = int.Parse(this.txtPre[i].Text);
+                    d[OFFSET.PRE_DELAY + i * 2] = (byte)result;
+                    d[OFFSET.PRE_DELAY + i * 2 + 1] = (byte)(result / 256);
+                    result = int.Parse(this.txtPost[i].Text);
+                    d[OFFSET.POST_DELAY + i * 2] = (byte)result;
+                    d[OFFSET.POST_DELAY + i * 2 + 1] = (byte)(result / 256);
                 }
-                else if (this.cbFunction[(int)index1].SelectedItem.ToString() == this.languages.getPharase("shutter", "Shutter"))
+                else if (this.cbFunction[i].SelectedItem.ToString() == this.languages.getPharase("shutter", "Shutter"))
                 {
-                    if (this.cbShtType[(int)index1].SelectedIndex == 0)
+                    if (this.cbShtType[i].SelectedIndex == 0)
                     {
-                        d[OFFSET.ROLE + num1] = (byte)12;
+                        d[OFFSET.ROLE + i] = (byte)COMMAND.SHTR2;
                         // The roles of the next one or three channels are zeroed here. A later
                         // pass for those channels rewrites them unless their function is Sensors.
-                        d[OFFSET.ROLE + num1 + 1] = (byte)0;
+                        d[OFFSET.ROLE + i + 1] = (byte)COMMAND.OFF;
                     }
                     else
                     {
-                        d[OFFSET.ROLE + num1] = (byte)13;
-                        d[OFFSET.ROLE + num1 + 1] = (byte)0;
-                        d[OFFSET.ROLE + num1 + 2] = (byte)0;
-                        d[OFFSET.ROLE + num1 + 3] = (byte)0;
+                        d[OFFSET.ROLE + i] = (byte)COMMAND.SHTR4;
+                        d[OFFSET.ROLE + i + 1] = (byte)COMMAND.OFF;
+                        d[OFFSET.ROLE + i + 2] = (byte)COMMAND.OFF;
+                        d[OFFSET.ROLE + i + 3] = (byte)COMMAND.OFF;
                     }
-                    if (this.cbShtCtrl[(int)index1].SelectedIndex == 1)
-                        d[OFFSET.MASTER + num1] = (byte)0;
+                    if (this.cbShtCtrl[i].SelectedIndex == 1)
+                        d[OFFSET.MASTER + i] = 0;
                     else
-                        d[OFFSET.MASTER + num1] = byte.MaxValue;
-                    d[OFFSET.MASTER2 + num1] = (byte)this.cbShtIn1[(int)index1].SelectedIndex;
-                    d[OFFSET.MASTERS + num1] = (byte)this.cbShtIn2[(int)index1].SelectedIndex;
-                    int result = int.Parse(this.txtPre[(int)index1].Text);
-                    d[OFFSET.PRE_DELAY + num1 * 2] = (byte)result;
-                    d[OFFSET.PRE_DELAY + num1 * 2 + 1] = (byte)(result / 256);
-                    result = int.Parse(this.txtPost[(int)index1].Text);
-                    d[OFFSET.POST_DELAY + num1 * 2] = (byte)result;
-                    d[OFFSET.POST_DELAY + num1 * 2 + 1] = (byte)(result / 256);
+                        d[OFFSET.MASTER + i] = byte.MaxValue;
+                    d[OFFSET.MASTER2 + i] = (byte)this.cbShtIn1[i].SelectedIndex;
+                    d[OFFSET.MASTERS + i] = (byte)this.cbShtIn2[i].SelectedIndex;
+                    int result = int.Parse(this.txtPre[i].Text);
+                    d[OFFSET.PRE_DELAY + i * 2] = (byte)result;
+                    d[OFFSET.PRE_DELAY + i * 2 + 1] = (byte)(result / 256);
+                    result = int.Parse(this.txtPost[i].Text);
+                    d[OFFSET.POST_DELAY + i * 2] = (byte)result;
+                    d[OFFSET.POST_DELAY + i * 2 + 1] = (byte)(result / 256);
                 }
-                else if (this.cbFunction[(int)index1].SelectedItem.ToString() == this.languages.getPharase("externalDimmer", "External Dimmer") || this.cbFunction[(int)index1].SelectedItem.ToString() == this.languages.getPharase("internalDimmer", "Internal Dimmer"))
+                else if (this.cbFunction[i].SelectedItem.ToString() == this.languages.getPharase("externalDimmer", "External Dimmer") || this.cbFunction[i].SelectedItem.ToString() == this.languages.getPharase("internalDimmer", "Internal Dimmer"))
                 {
-                    if (this.cbShtCtrl[(int)index1].SelectedIndex == 0)
-                        d[OFFSET.ROLE + num1] = (byte)10;
+                    if (this.cbShtCtrl[i].SelectedIndex == 0)
+                        d[OFFSET.ROLE + i] = (byte)COMMAND.DIM1BTN;
                     else
-                        d[OFFSET.ROLE + num1] = (byte)11;
-                    int result = int.Parse(this.txtPre[(int)index1].Text);
+                        d[OFFSET.ROLE + i] = (byte)COMMAND.DIM2BTN;
+                    int result = int.Parse(this.txtPre[i].Text);
                     // For dimmer roles the delay slots hold the cbShtIn1 and cbShtIn2 indexes with
                     // a zero high byte. fillRules reads them back this way for roles 10 and 11.
-                    d[OFFSET.PRE_DELAY + num1 * 2] = (byte)this.cbShtIn1[(int)index1].SelectedIndex;
-                    d[OFFSET.PRE_DELAY + num1 * 2 + 1] = (byte)0;
-                    result = int.Parse(this.txtPost[(int)index1].Text);
-                    d[OFFSET.POST_DELAY + num1 * 2] = (byte)this.cbShtIn2[(int)index1].SelectedIndex;
-                    d[OFFSET.POST_DELAY + num1 * 2 + 1] = (byte)0;
+                    d[OFFSET.PRE_DELAY + i * 2] = (byte)this.cbShtIn1[i].SelectedIndex;
+                    d[OFFSET.PRE_DELAY + i * 2 + 1] = 0;
+                    result = int.Parse(this.txtPost[i].Text);
+                    d[OFFSET.POST_DELAY + i * 2] = (byte)this.cbShtIn2[i].SelectedIndex;
+                    d[OFFSET.POST_DELAY + i * 2 + 1] = 0;
                 }
-                else if (this.cbFunction[(int)index1].SelectedItem.ToString() != this.languages.getPharase("sensors", "Sensors"))
-                    d[OFFSET.ROLE + num1] = (byte)0;
-                if (this.cbCtrlTypeA[(int)index1].SelectedItem.ToString() == this.languages.getPharase("logicRule", "Logic Rule"))
+                else if (this.cbFunction[i].SelectedItem.ToString() != this.languages.getPharase("sensors", "Sensors"))
+                    d[OFFSET.ROLE + i] = (byte)COMMAND.OFF;
+                if (this.cbCtrlTypeA[i].SelectedItem.ToString() == this.languages.getPharase("logicRule", "Logic Rule"))
                 {
-                    string[] strArray = this.lblRule[(int)index1].Text.Trim().Split(' ');
+                    string[] tokens = this.lblRule[i].Text.Trim().Split(' ');
                     // Splitting an empty label yields a single empty string, so this test keeps an
                     // empty rule from writing any opcode.
-                    if (strArray[0] != "")
+                    if (tokens[0] != "")
                     {
-                        for (int index2 = 0; index2 < strArray.Length; ++index2)
-                            d[index++] = (byte)this.string2Opcode(strArray[index2]);
+                        for (int j = 0; j < tokens.Length; ++j)
+                            d[index++] = (byte)this.string2Opcode(tokens[j]);
                     }
                 }
                 else
                 {
-                    if (this.cbCtrlTypeA[(int)index1].SelectedItem.ToString() == "-")
-                        this.lblRule[(int)index1].Text = "";
-                    else if (this.cbCtrlPolA[(int)index1].SelectedIndex == 0)
-                        this.lblRule[(int)index1].Text = " [ [ " + this.cbCtrlSelA[(int)index1].SelectedItem.ToString() + " = 1 ] ]";
+                    if (this.cbCtrlTypeA[i].SelectedItem.ToString() == "-")
+                        this.lblRule[i].Text = "";
+                    else if (this.cbCtrlPolA[i].SelectedIndex == 0)
+                        this.lblRule[i].Text = " [ [ " + this.cbCtrlSelA[i].SelectedItem.ToString() + " = 1 ] ]";
                     else
-                        this.lblRule[(int)index1].Text = " [ [ " + this.cbCtrlSelA[(int)index1].SelectedItem.ToString() + " = 0 ] ]";
-                    if (this.cbCtrlTypeB[(int)index1].SelectedIndex != 0)
+                        this.lblRule[i].Text = " [ [ " + this.cbCtrlSelA[i].SelectedItem.ToString() + " = 0 ] ]";
+                    if (this.cbCtrlTypeB[i].SelectedIndex != 0)
                     {
-                        if (this.cbCtrlPolB[(int)index1].SelectedIndex == 0)
+                        if (this.cbCtrlPolB[i].SelectedIndex == 0)
                         {
-                            Label label = this.lblRule[(int)index1];
-                            label.Text = label.Text + " | [ [ " + this.cbCtrlSelB[(int)index1].SelectedItem.ToString() + " = 1 ] ]";
+                            this.lblRule[i].Text += " | [ [ " + this.cbCtrlSelB[i].SelectedItem.ToString() + " = 1 ] ]";
                         }
                         else
                         {
-                            Label label = this.lblRule[(int)index1];
-                            label.Text = label.Text + " | [ [ " + this.cbCtrlSelB[(int)index1].SelectedItem.ToString() + " = 0 ] ]";
+                            this.lblRule[i].Text += " | [ [ " + this.cbCtrlSelB[i].SelectedItem.ToString() + " = 0 ] ]";
                         }
                     }
-                    string[] strArray = this.lblRule[(int)index1].Text.Trim().Split(' ');
-                    if (strArray[0] != "")
+                    string[] tokens = this.lblRule[i].Text.Trim().Split(' ');
+                    if (tokens[0] != "")
                     {
-                        for (int index2 = 0; index2 < strArray.Length; ++index2)
-                            d[index++] = (byte)this.string2Opcode(strArray[index2]);
+                        for (int j = 0; j < tokens.Length; ++j)
+                            d[index++] = (byte)this.string2Opcode(tokens[j]);
                     }
                 }
                 // Every channel's rule ends with 255, even an empty one. fillRules stops on that
                 // byte, so an empty rule reads back as empty text.
                 d[index++] = byte.MaxValue;
-                ++num1;
             }
         }
 
