@@ -480,7 +480,7 @@ namespace EIO12S
         {
             if (!disableFiring)
             {
-                data[0] = 0x65;
+                data[0] = (byte)CMD.SET_STATUS;
                 data[1] = (byte)i;
                 // Toggle: a button showing off (WhiteSmoke) sends 1, and any other colour sends 0.
                 if (v.BackColor == Color.WhiteSmoke)
@@ -517,7 +517,7 @@ namespace EIO12S
                 // A level of 0 goes out as 128 (0 + 128). Every other level is sent as its own
                 // number, so 0 and 128 reach the device as the same byte.
                 if (v.Value == 0)
-                    data[2] = (byte)((decimal)v.Value + 128);
+                    data[2] = (byte)(v.Value + 128);
                 else
                     data[2] = byte.Parse(v.Value.ToString());
                 sendTCP(ref data, 3, 1);
@@ -579,7 +579,7 @@ namespace EIO12S
                 // disableFiring.
                 if (v.Enabled)
                 {
-                    data[0] = 0x65;
+                    data[0] = (byte)CMD.SET_STATUS;
                     data[1] = (byte)i;
                     // The opposite test from sendWrite. Only LimeGreen sends 0, so a button in any
                     // other colour, including WhiteSmoke, sends 1.
@@ -601,9 +601,9 @@ namespace EIO12S
         {
             // Two requests are sent one after the other. The third argument is 48 for the first
             // and 16 for the second.
-            data[0] = 0x64;
+            data[0] = (byte)CMD.GET_STATUS;
             sendTCP(ref data, 1, 48);
-            data[0] = 0x67;
+            data[0] = (byte)CMD.GET_DIMMER;
             sendTCP(ref data, 1, 16);
         }
 
