@@ -8,9 +8,9 @@ using System.Windows.Forms;
 using System.Data;
 #endregion
 
-namespace EIO12S // PROJECT NAME
+namespace EIO12S
 {
-    public partial class frmMain : Form // FORM NAME
+    public partial class frmMain : Form
     {
         #region LabelCreation
         private void createConfig()

@@ -197,7 +197,7 @@ namespace EIO12S
                 if (TcpClient.Available >= 1 && NetworkStream.ReadByte() == (int)cmd)
                 {
                     Array.Copy(data, 512, write, 1, 512);
-                    cmd = ((CMD)((int)cmd + 2));
+                    cmd += 2;
                     write[0] = (byte)cmd;
 
                     clearStream();
@@ -347,9 +347,9 @@ namespace EIO12S
 
             buffer[0] = (byte)CMD.TC_SET_NWDHCP;
             if (chkDHCP.Checked)
-                buffer[1] = (byte)1;
+                buffer[1] = 1;
             else
-                buffer[1] = (byte)0;
+                buffer[1] = 0;
 
             sendTCP(ref buffer, 2, 1);
 
@@ -512,7 +512,7 @@ namespace EIO12S
             byte[] buf = new byte[1024];
             NetworkStream.Read(buf, 0, 2);
             NetworkStream.Read(buf, 0, TcpClient.Available);
-            string versionString = System.Text.Encoding.ASCII.GetString(buf).ToString().Trim();
+            string versionString = System.Text.Encoding.ASCII.GetString(buf).Trim();
 
             // NULL CHAR CORRECTION
             versionString = versionString.Substring(0, versionString.IndexOf('\0'));
@@ -645,11 +645,11 @@ namespace EIO12S
                 pbUpdate.Visible = true;
                 lblStatus.Refresh();
 
-                string prog2 = fwSite + txtModel.Text.ToLower(CultureInfo.InvariantCulture) + ".bin";
+                string firmwareFile = fwSite + txtModel.Text.ToLower(CultureInfo.InvariantCulture) + ".bin";
                 string firmwareBinary = "";
                 if (manualFirmware != null)
                     firmwareBinary = manualFirmware;
-                else if (getRemoteFile(prog2, ref firmwareBinary) == -1)
+                else if (getRemoteFile(firmwareFile, ref firmwareBinary) == -1)
                 {
                     MessageBox.Show(languages.getPharase("updateServerProblem", "Update server problem!"));
                     lblStatus.Text = languages.getPharase("idle", "IDLE");

@@ -305,7 +305,7 @@ namespace EIO12S
             if ((cbShtCtrl[id].SelectedItem.ToString() == languages.getPharase("twoButtons", "2 Buttons")) && (cbShtIn2[id].SelectedIndex == cbShtIn1[id].SelectedIndex))
             {
                 e.Cancel = true;
-                errorProvider.SetError((Control)cbShtIn1[id], languages.getPharase("downButtonWarning", "Down Button already using this input!"));
+                errorProvider.SetError(cbShtIn1[id], languages.getPharase("downButtonWarning", "Down Button already using this input!"));
             }
             else
                 errorProvider.Clear();
@@ -321,7 +321,7 @@ namespace EIO12S
             if (cbShtIn2[id].SelectedIndex == cbShtIn1[id].SelectedIndex)
             {
                 e.Cancel = true;
-                errorProvider.SetError((Control)cbShtIn2[id], languages.getPharase("upButtonWarning", "Up Button already using this input!"));
+                errorProvider.SetError(cbShtIn2[id], languages.getPharase("upButtonWarning", "Up Button already using this input!"));
             }
             else
                 errorProvider.Clear();
@@ -339,16 +339,16 @@ namespace EIO12S
                 // j and there are Count - 2 outputs.
                 tcOutputConfig.TabPages[2 + i].Tag = languages.getPharase("disabled", "Disabled");
                 // Output labels are one-based.
-                lblOut[(int)i].Text = (i + 1).ToString();
-                lblFunc[(int)i].Text = languages.getPharase("nA", "N/A");
+                lblOut[i].Text = (i + 1).ToString();
+                lblFunc[i].Text = languages.getPharase("nA", "N/A");
             }
 
             byte j;
             for (j = 0; j < tcOutputConfig.TabPages.Count - 2; j++)
             {
-                lblFunc[(int)j].Text = cbFunction[j].SelectedItem.ToString();
+                lblFunc[j].Text = cbFunction[j].SelectedItem.ToString();
 
-                if (cbFunction[(j)].SelectedItem.ToString() == languages.getPharase("shutter", "Shutter"))
+                if (cbFunction[j].SelectedItem.ToString() == languages.getPharase("shutter", "Shutter"))
                 {
                     // The 4-output type (index 1) is only allowed when j is a multiple of 4 and
                     // not Count-4; with 14 tabs that leaves j = 0, 4 and 8. Everywhere else the
@@ -447,7 +447,7 @@ namespace EIO12S
 
             byte id = (byte)((Control)sender).Tag;
             // Clears any earlier warning on this combo before the new choice is checked.
-            errorProvider.SetError((Control)cbFunction[id], "");
+            errorProvider.SetError(cbFunction[id], "");
 
             // Shutter may only start on an even zero-based index, which is output 1, 3, 5... as
             // numbered for the user. Reverting to lastFunction raises this event again, and that
@@ -455,7 +455,7 @@ namespace EIO12S
             if ((cbFunction[id].SelectedItem.ToString() == languages.getPharase("shutter", "Shutter")) && (id % 2 == 1))
             {
                 cbFunction[id].SelectedIndex = lastFunction[id];
-                errorProvider.SetError((Control)this.cbFunction[id], languages.getPharase("functionWarning", "Function only available on output 1-3-5-7-9-11"));
+                errorProvider.SetError(this.cbFunction[id], languages.getPharase("functionWarning", "Function only available on output 1-3-5-7-9-11"));
                 return;
             }
 
@@ -819,7 +819,7 @@ namespace EIO12S
                 // Cancelling keeps focus in the box until its value passes.
                 e.Cancel = true;
             }
-            else if (((cbFunction[(int)id].SelectedIndex == 4) || (cbFunction[(int)id].SelectedIndex == 2)) && ((int.Parse(s) < 1) || (int.Parse(s) > 65535)))
+            else if (((cbFunction[id].SelectedIndex == 4) || (cbFunction[id].SelectedIndex == 2)) && ((int.Parse(s) < 1) || (int.Parse(s) > 65535)))
             {
                 errorProvider.SetError((Control)sender, languages.getPharase("warning1to65535", "Please enter a numeric value. between 1...65535"));
                 e.Cancel = true;
@@ -829,7 +829,7 @@ namespace EIO12S
                 errorProvider.SetError((Control)sender, languages.getPharase("warning0to65535", "Please enter a numeric value. between 0...65535"));
                 e.Cancel = true;
             }
-            else if ((cbFunction[(int)id].SelectedIndex == 2) && (int.Parse(txtPost[(int)id].Text) >= int.Parse(txtPre[(int)id].Text)))
+            else if ((cbFunction[id].SelectedIndex == 2) && (int.Parse(txtPost[id].Text) >= int.Parse(txtPre[id].Text)))
             {
                 errorProvider.SetError((Control)sender, languages.getPharase("warningPreWarning", "The \"Pre Warning Dur.\" value must be smaller than the \"Timer Duration\" value"));
                 e.Cancel = true;
