@@ -220,7 +220,7 @@ namespace EIO12S
                                     this.pbDimOut.Visible = false;
                                     this.dimInternal2.Visible = false;
                                     this.lblDim.Visible = false;
-                                    this.ChannelIndex = 12;
+                                    this.ChannelCount = 12;
                                     // Each layout is a 2-byte rule pointer per channel, then one
                                     // byte per channel each for role, master, master2 and masters,
                                     // then two bytes per channel each for pre and post delay, then
@@ -239,7 +239,7 @@ namespace EIO12S
                                     this.pbDimOut.Visible = true;
                                     this.dimInternal2.Visible = true;
                                     this.lblDim.Visible = true;
-                                    this.ChannelIndex = 13;
+                                    this.ChannelCount = 13;
                                     // The same layout for 13 channels: 26, 39, 52, 65, 78, 104 and
                                     // 130. The extra channel is the internal dimmer.
                                     OFFSET.ROLE = 26;
@@ -615,7 +615,7 @@ namespace EIO12S
                 this.lblPlsConfigure[index].Visible = false;
                 this.showHideGlobalVisulisation(index, false);
             }
-            for (byte index = 0; index < this.ChannelIndex; ++index)
+            for (byte index = 0; index < this.ChannelCount; ++index)
             {
                 if (this.cbFunction[index].SelectedIndex == 0)
                     this.lblPlsConfigure[index].Visible = true;
@@ -690,7 +690,7 @@ namespace EIO12S
 
         private void text2Opcode(ref byte[] d, ref int index)
         {
-            for (byte i = 0; i < this.ChannelIndex; ++i)
+            for (byte i = 0; i < this.ChannelCount; ++i)
             {
                 // Each channel's pointer is its rule's start relative to OFFSET.POOL, stored low
                 // byte first. index is the absolute write position and moves forward as rule bytes

@@ -16,7 +16,7 @@ namespace EIO12S
     {
         private void refreshGlobalVisulisation()
         {
-            for (byte i = 0; i < ChannelIndex; i++)
+            for (byte i = 0; i < ChannelCount; i++)
             {
                 if (cbFunction[i].SelectedIndex == (int)FUNCTION_TYPE.INTERLOCKING)
                 {

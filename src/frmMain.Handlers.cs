@@ -259,7 +259,7 @@ namespace EIO12S
             // The Global Visualization table as it shows, one tab-separated line a row.
             StringBuilder table = new StringBuilder();
             table.AppendLine(string.Join("\t", label9.Text, label11.Text, label18.Text, label20.Text, label21.Text, label34.Text, label41.Text, label47.Text, label69.Text, label70.Text));
-            for (int i = 0; i < ChannelIndex; i++)
+            for (int i = 0; i < ChannelCount; i++)
             {
                 table.Append(lblOut[i].Text + "\t" + lblFunc[i].Text);
                 if (lblPlsConfigure[i].Visible)

@@ -356,7 +356,7 @@ namespace EIO12S
             // loop.
             isStartup = true;
             //get master
-            for (byte i = 0; i < ChannelIndex; i++)
+            for (byte i = 0; i < ChannelCount; i++)
             {
                 // Each channel's pool offset is a little-endian word at the start of the data. For
                 // example, 0x10,0x00 is 16. A channel whose offset is above 10000 is skipped

@@ -29,9 +29,9 @@ namespace EIO12S
         /// </summary>
         ASCIIEncoding asen;
         /// <summary>
-        /// A byte, so any channel number stored here is limited to 0 through 255.
+        /// A byte, so the channel count stored here is limited to 0 through 255.
         /// </summary>
-        byte ChannelIndex;
+        byte ChannelCount;
         bool isModified = false;
         bool isCommentsModified = false;
         bool isFirstTimeComment = true;

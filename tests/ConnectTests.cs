@@ -28,7 +28,7 @@ public class ConnectTests
             s.Connect();
             Assert.Equal("Disconnect", s.Get<Button>("btnConnect").Text);
             Assert.Equal("EI012S - 12 Channels Input Output Module", s.Get<Label>("lblWarning").Text);
-            Assert.Equal((byte)12, s.Get<byte>("ChannelIndex"));
+            Assert.Equal((byte)12, s.Get<byte>("ChannelCount"));
             Assert.Equal(120, Session.Field(s.Get<object>("OFFSET"), "POOL"));
             Assert.Same(s.Get<TabPage>("tO5"), s.Get<ComboBox>("cbFunction", 4).Parent);
             Assert.Equal("Disabled", s.Get<TabPage>("tD1").Tag);
@@ -45,7 +45,7 @@ public class ConnectTests
         using (Session s = new Session("EIO12D"))
         {
             s.Connect();
-            Assert.Equal((byte)13, s.Get<byte>("ChannelIndex"));
+            Assert.Equal((byte)13, s.Get<byte>("ChannelCount"));
             Assert.Equal(130, Session.Field(s.Get<object>("OFFSET"), "POOL"));
             Assert.Equal("Enabled", s.Get<TabPage>("tD1").Tag);
             Assert.Contains("Internal Dimmer", s.Get<ComboBox>("cbFunction", 12).Items.Cast<string>());
