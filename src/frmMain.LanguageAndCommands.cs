@@ -466,7 +466,7 @@ namespace EIO12S
             cb.BackColor = System.Drawing.Color.WhiteSmoke;
     }
 
-    private void setCheckBoxOut(System.Windows.Forms.Button cb, byte v)
+    private void setButtonOut(System.Windows.Forms.Button cb, byte v)
     {
         if (v == 1)
             cb.BackColor = System.Drawing.Color.LimeGreen;

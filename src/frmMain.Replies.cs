@@ -53,18 +53,18 @@ namespace EIO12S
                             // device data, and lowered right after. Any new control update from
                             // the reply belongs between the two.
                             disableFiring = true;
-                            setCheckBoxOut(btnO1, data[16]);
-                            setCheckBoxOut(btnO2, data[17]);
-                            setCheckBoxOut(btnO3, data[18]);
-                            setCheckBoxOut(btnO4, data[19]);
-                            setCheckBoxOut(btnO5, data[20]);
-                            setCheckBoxOut(btnO6, data[21]);
-                            setCheckBoxOut(btnO7, data[22]);
-                            setCheckBoxOut(btnO8, data[23]);
-                            setCheckBoxOut(btnO9, data[24]);
-                            setCheckBoxOut(btnO10, data[25]);
-                            setCheckBoxOut(btnO11, data[26]);
-                            setCheckBoxOut(btnO12, data[27]);
+                            setButtonOut(btnO1, data[16]);
+                            setButtonOut(btnO2, data[17]);
+                            setButtonOut(btnO3, data[18]);
+                            setButtonOut(btnO4, data[19]);
+                            setButtonOut(btnO5, data[20]);
+                            setButtonOut(btnO6, data[21]);
+                            setButtonOut(btnO7, data[22]);
+                            setButtonOut(btnO8, data[23]);
+                            setButtonOut(btnO9, data[24]);
+                            setButtonOut(btnO10, data[25]);
+                            setButtonOut(btnO11, data[26]);
+                            setButtonOut(btnO12, data[27]);
                             setButton(btnVI1, data[32]);
                             setButton(btnVI2, data[33]);
                             setButton(btnVI3, data[34]);
